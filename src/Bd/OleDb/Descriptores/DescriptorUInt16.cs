@@ -1,0 +1,43 @@
+using System;
+using System.Data;
+using Dalrazo.b2b.models.Bd.Expresiones;
+using Dalrazo.b2b.models.Bd.Sentencias;
+
+namespace Dalrazo.b2b.models.Bd.OleDb.Descriptores
+{
+    /// <summary>
+    /// Describes a non-nullable ushort, declared as DbType.UInt16.
+    /// </summary>
+    class DescriptorUInt16 : IDescriptorTipo
+    {
+        #region IDescriptorTipo Members
+
+        public Type Tipo
+        {
+            get { return typeof( ushort ); }
+        }
+
+        public IExpresion ComoValorNet( IExpresion p_valorBd )
+        {
+            // Converts the database value with Convert.ToUInt16, which throws on negative or
+            // too-large values.
+            return Expresion.Llamada( "ToUInt16", typeof( Convert ), p_valorBd );
+        }
+
+        public IExpresion ComoValorBd( IDireccionable p_valor )
+        {
+            return new ValorBoxing( p_valor );
+        }
+        public ISentencia InicializacionParametroBd( Variable p_parametroBd, IDecorable p_decorable )
+        {
+            // The numeric helper receives the member's attributes together with DbType.UInt16.
+            return DescriptorTipoNumerico.InicializacionParametroBd( p_parametroBd, p_decorable, DbType.UInt16 );
+        }
+
+        public string FormatoLiteral
+        {
+            get { return "{0}"; }
+        }
+        #endregion
+    }
+}

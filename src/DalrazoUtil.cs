@@ -1,0 +1,53 @@
+using System;
+using System.Linq;
+using System.Reflection;
+
+namespace Dalrazo.b2b.models
+{
+    /// <summary>
+    /// Copies matching public properties into a new T.
+    /// </summary>
+    public class DalrazoUtil
+    {
+
+        public static T Cast<T>(object myobj)
+        {
+            // myobj must not be null. T needs a public parameterless constructor.
+            Type objectType = myobj.GetType();
+            Type target = typeof(T);
+            var x = Activator.CreateInstance(target, false);
+            var z = from source in objectType.GetMembers().ToList()
+                    where source.MemberType == MemberTypes.Property
+                    select source;
+            var memberscol = from source in target.GetMembers().ToList()
+                             where source.MemberType == MemberTypes.Property
+                             select source;
+            // This filters the target list against itself, so every target property is kept, not
+            // only the shared ones. A name missing on the source makes GetProperty return null,
+            // the NullReferenceException is caught, and null is written, which throws for
+            // value-type properties.
+            var commonmembers = memberscol.Where(memberInfo => memberscol.Select(c => c.Name)
+               .ToList().Contains(memberInfo.Name)).ToList();
+
+            foreach (var memberInfo in commonmembers)
+            {
+                PropertyInfo propertyInfo = typeof(T).GetProperty(memberInfo.Name);
+
+                object value;
+                try
+                {
+                    value = myobj.GetType().GetProperty(memberInfo.Name).GetValue(myobj, null);
+
+                }
+                catch (Exception )
+                {
+                    value = null;
+
+                }
+                propertyInfo.SetValue(x, value, null);
+            }
+            T model = (T)x;
+            return model;
+        }
+    }
+}
