@@ -2,7 +2,6 @@ using CTI.Utilities.Log;
 using Dalrazo.b2b.models.Bd;
 using Dalrazo.b2b.models.Bd.OleDb;
 using Dalrazo.b2b.models.Bd.OleDb.Descriptores;
-using Dalrazo.b2b.models.Bd.Msdaora.Descriptores;
 using Dalrazo.b2b.models.Bd.OracleClient;
 using System;
 using System.Collections.Generic;

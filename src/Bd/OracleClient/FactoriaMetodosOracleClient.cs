@@ -10,6 +10,7 @@ using System.Reflection.Emit;
 using System.Runtime.InteropServices;
 using Dalrazo.b2b.models.Bd.Expresiones;
 using Dalrazo.b2b.models.Bd.Sentencias;
+using Dalrazo.b2b.models.Bd.OleDb;
 
 namespace Dalrazo.b2b.models.Bd.OracleClient
 {
