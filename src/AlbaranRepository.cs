@@ -90,6 +90,7 @@ namespace Dalrazo.b2b.models
                                 out corrLinea, out mensajeInfo, out mensajeError);
                             if (!String.IsNullOrEmpty(mensajeInfo) && !String.IsNullOrEmpty(mensajeError))
                                 throw new Exception(mensajeError + " " + mensajeInfo);
+                            lineaAlbaran.N_LIN = corrLinea.ToString();
                             
                             // Lot movements are recorded only for articles managed by lot.
                             if (lineaAlbaran.articulo.LOTES_SN == "S")
@@ -218,6 +219,7 @@ namespace Dalrazo.b2b.models
                             out correlativo, out mensajeInfo, out mensajeError);
                         if (!String.IsNullOrEmpty(mensajeInfo) && !String.IsNullOrEmpty(mensajeError))
                             throw new Exception(mensajeError + " " + mensajeInfo);
+                        lineaGGALBLIN.N_LIN = correlativo.ToString();
 
                         // Unlike creation, lot movements are recorded for every line whatever the
                         // article's lot setting.

@@ -58,15 +58,4 @@ namespace Dalrazo.b2b.models
 
         public string TipoArticulo { get; set; }
     }
-
-    /// <summary>
-    /// Price cascade results for the agent warehouse, with a second list for complementary prices
-    /// and the unit they are given in.
-    /// </summary>
-    public class Precios
-    {
-        public List<CalculoPreciosCascadaImp> ListaPrecios { get; set; }
-        public List<CalculoPreciosCascadaImp> ListaPreciosComplementario { get; set; }
-        public string Unidad { get; set; }
-    }
 }

@@ -1,11 +1,8 @@
-using CTI.Dalrazo40;
-using Dalrazo.Common;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Data;
-using Dalrazo.b2b.core;
 
 namespace Dalrazo.b2b.models
 {

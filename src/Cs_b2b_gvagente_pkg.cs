@@ -1,8 +1,5 @@
 using System;
 using System.Data;
-using Transversal;
-using Transversal.Dao;
-using Transversal.Procedures;
 namespace Dalrazo.b2b.models
 {
     
@@ -43,7 +40,7 @@ namespace Dalrazo.b2b.models
         /// attributes give each parameter's database type and size. Parameter order and types must
         /// match the procedure, since the call passes them positionally.
         /// </summary>
-        [Transversal.Procedures.NombreAttribute("CS_B2B_GVAGENTE_PKG.DAME_GVAGENTE")]
+        [Nombre("CS_B2B_GVAGENTE_PKG.DAME_GVAGENTE")]
         public delegate void __DAME_GVAGENTE(System.Data.IDbTransaction p_transaccion, [VARCHAR2(4)] string p_empgrupo_cod, [NUMBER(8)] System.Nullable<int> p_cod, [NUMBER(8)] out System.Nullable<int> p_gvagente_cod, [VARCHAR2(40)] out string p_nombre, [VARCHAR2(1)] out string p_tip_vc_opc, [NUMBER(8)] out System.Nullable<int> p_ggclipr_prov, [DATE] out System.Nullable<System.DateTime> p_f_alta, [DATE] out System.Nullable<System.DateTime> p_f_baja, [VARCHAR2(1)] out string p_liqcon_fc, [NUMBER(8)] out System.Nullable<int> p_agente_jefe, [NUMBER(8, 5)] out System.Nullable<decimal> p_pj_repjefe, [VARCHAR2(40)] out string p_comentarios, [VARCHAR2(1)] out string p_tip_vcap, [VARCHAR2(4)] out string p_ggestado_cod, [VARCHAR2(30)] out string p_usrnom_cod, [VARCHAR2(10)] out string p_ggclatip_cod, [VARCHAR2(10)] out string p_ggclasif_cod, [NUMBER(15, 2)] out System.Nullable<decimal> p_i_liqfija);
     }
 }

@@ -22,11 +22,8 @@ namespace Dalrazo.b2b.models
             var memberscol = from source in target.GetMembers().ToList()
                              where source.MemberType == MemberTypes.Property
                              select source;
-            // This filters the target list against itself, so every target property is kept, not
-            // only the shared ones. A name missing on the source makes GetProperty return null,
-            // the NullReferenceException is caught, and null is written, which throws for
-            // value-type properties.
-            var commonmembers = memberscol.Where(memberInfo => memberscol.Select(c => c.Name)
+            // Only the target properties that the source also has are copied.
+            var commonmembers = memberscol.Where(memberInfo => z.Select(c => c.Name)
                .ToList().Contains(memberInfo.Name)).ToList();
 
             foreach (var memberInfo in commonmembers)

@@ -1,9 +1,6 @@
 using System;
 using System.Data;
-using CTI.Utilities.Log40;
 using Dalrazo.b2b.models;
-using Dalrazo.b2b.models.Entidades;
-using Dalrazo.b2b.models.Modelos;
 
 namespace Dalrazo.b2b.models
 {

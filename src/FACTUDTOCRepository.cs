@@ -2,9 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Data;
-using Dalrazo.b2b.repositories;
 using Dalrazo.b2b.models;
-using Dalrazo.b2b.modelsviews;
 using BCb2b;
 
 namespace Dalrazo.b2b.models {

@@ -2,11 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Data;
-using Dalrazo.b2b.repositories;
 using Dalrazo.b2b.models;
-using Dalrazo.b2b.modelsviews;
 using BCb2b;
-using Dalrazo.B2B.Models;
 
 namespace Dalrazo.b2b.models {
 	/// <summary>
@@ -228,6 +225,25 @@ namespace Dalrazo.b2b.models {
 			}
 
 			return retorno;
+		}
+
+		/// <summary>
+		/// Borramos un documento de una factura propia
+		/// </summary>
+		public decimal? borrarDocumentoAsociado(string tipoFactura, int? numeroFactura, string codDescr) {
+			decimal? resultado = 1;
+
+			try {
+				resultado = UtilidadesBd.Ejecutar<decimal?>(gConexion, p_tran => {
+					return Factugraf_pkg.FACTUGRAF_ACTUALIZA(p_tran, gDatos.GRUPO, gDatos.EMPRESA, gDatos.TIPO_VC, tipoFactura, numeroFactura, codDescr, "", "B");
+				});
+			}
+			catch (Exception exc) {
+				CTI.Utilities.Log.Log.Error(exc, "[FACTUGRAFRepository.borrarDocumentoAsociado] tipoFactura = {tipoFactura} numeroFactura = {numeroFactura} codDescr = {codDescr}", tipoFactura, numeroFactura, codDescr);
+				resultado = 1;
+			}
+
+			return resultado;
 		}
         #endregion
     } // fin de la clase

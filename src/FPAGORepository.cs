@@ -38,7 +38,7 @@ namespace Dalrazo.b2b.models
                 UtilidadesBd.Ejecutar(gConexion,
                     delegate (IDbTransaction p_tran)
                     {
-                        return Cs_b2b_alb_pkg.DAME_TRADUC_ALB_F_PAGO(p_tran,
+                        Cs_b2b_alb_pkg.DAME_TRADUC_ALB_F_PAGO(p_tran,
                         gDatos.GRUPO,
                         gDatos.EMPRESA,
                         cod,
@@ -85,7 +85,7 @@ namespace Dalrazo.b2b.models
                 UtilidadesBd.Ejecutar(gConexion,
                     delegate (IDbTransaction p_tran)
                     {
-                        return Cs_b2b_fac_pkg.DAME_TRADUC_FAC_F_PAGO(p_tran,
+                        Cs_b2b_fac_pkg.DAME_TRADUC_FAC_F_PAGO(p_tran,
                         codFormaPago,
                         idioma,
                         out codFPago,

@@ -1,5 +1,4 @@
 using CTI.Utilities;
-using CTI.Utilities.Exceptions;
 using System;
 using System.Collections.Generic;
 using System.Data;

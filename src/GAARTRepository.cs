@@ -1,8 +1,6 @@
 using System;
 using System.ComponentModel.DataAnnotations;
-using CTI.Utilities.Exceptions;
 using CTI.Utilities;
-using CTI.Utilities.Aplicacion;
 using System.Data;
 
 namespace Dalrazo.b2b.models
@@ -68,7 +66,7 @@ namespace Dalrazo.b2b.models
                 UtilidadesBd.Ejecutar(gConexion,
                     delegate (IDbTransaction p_tran)
                     {
-                        return Cs_b2b_gaart_pkg.DAME_GAART(p_tran,
+                        Cs_b2b_gaart_pkg.DAME_GAART(p_tran,
                             gDatos.GRUPO,
                             codArticulo,
                             out gaart_cod,

@@ -1,6 +1,4 @@
 using CTI.Utilities;
-using CTI.Utilities.Aplicacion;
-using CTI.Utilities.Exceptions;
 using Newtonsoft.Json;
 using System;
 using System.ComponentModel.DataAnnotations;

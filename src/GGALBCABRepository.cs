@@ -1,7 +1,6 @@
 using BCb2b;
 using CTI.Utilities.Log;
 using Dalrazo.B2B.ViewModels;
-using Dalrazo.b2b.models.UtilidadesSP;
 using System;
 using System.Collections;
 using System.Data;
@@ -213,11 +212,8 @@ namespace Dalrazo.b2b.models
                         if (!hashTipoAlbaran.ContainsKey(elementoCursor.GGALBTIP_COD + "#" + idioma))
                         {
                             tipoAlbaran = traduccirTipoAlbaran(elementoCursor.GGALBTIP_COD, idioma);
-                            // The key is added even when the translation is empty. Later rows then
-                            // read the cached "" and show an empty description instead of falling
-                            // back to the stored one, unlike the first row.
-                            hashTipoAlbaran.Add(elementoCursor.GGALBTIP_COD + "#" + idioma, tipoAlbaran);
                             cabeceraAlbaran.GGALBTIP_DESCRIP = !tipoAlbaran.Equals("") ? tipoAlbaran : elementoCursor.GGALBTIP_DESCRIP;
+                            hashTipoAlbaran.Add(elementoCursor.GGALBTIP_COD + "#" + idioma, cabeceraAlbaran.GGALBTIP_DESCRIP);
                         }
                         else
                         {
@@ -306,7 +302,7 @@ namespace Dalrazo.b2b.models
                 // The type lookup is keyed by group, TIP_VC and code, while the carrier lookup
                 // below is keyed by code alone. The argument lists differ and should not be
                 // unified.
-                descripcion = UtilidadesBd.Ejecutar(gConexion, p_tran => Sptraddatos_pkg.DAME_TRADUC_CAMPO_B2B(p_tran, "GGALBTIP", "DESCRIP", idioma, "N", gDatos.GRUPO, gDatos.TIPO_VC, codAlbaran));
+                descripcion = UtilidadesBd.Ejecutar(gConexion, p_tran => Sptraddatos_pkg.DAME_TRADUC_CAMPO_B2B(p_tran, "GGALBTIP", "DESCRIP", idioma, "N", gDatos.GRUPO, gDatos.TIPO_VC, codAlbaran, null, null, null, null, null, null, null, null)) ?? "";
             }
             catch (Exception ex)
             {
@@ -322,7 +318,7 @@ namespace Dalrazo.b2b.models
             string descripcion = "";
             try
             {
-                descripcion = UtilidadesBd.Ejecutar(gConexion, p_tran => Sptraddatos_pkg.DAME_TRADUC_CAMPO_B2B(p_tran, "GGMENVIO", "DESCRIP", idioma, "N", codAgencia));
+                descripcion = UtilidadesBd.Ejecutar(gConexion, p_tran => Sptraddatos_pkg.DAME_TRADUC_CAMPO_B2B(p_tran, "GGMENVIO", "DESCRIP", idioma, "N", codAgencia, null, null, null, null, null, null, null, null, null, null)) ?? "";
             }
             catch (Exception ex)
             {

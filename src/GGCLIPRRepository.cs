@@ -1,7 +1,4 @@
 using CTI.Utilities.Log;
-using Dalrazo.B2B.ViewModels.Cliente;
-using Dalrazo.B2B.ViewModels.Usuario;
-using Dalrazo.b2b.repositories;
 using System;
 using System.Configuration;
 using System.Data;

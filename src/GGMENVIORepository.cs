@@ -1,6 +1,4 @@
 using CTI.Utilities.Log;
-using Dalrazo.B2B.ViewModels.Cliente;
-using Dalrazo.b2b.repositories;
 using System;
 using System.Data;
 

@@ -1,4 +1,3 @@
-using Dalrazo.B2B.ViewModels.Cliente;
 using System;
 using System.ComponentModel.DataAnnotations;
 

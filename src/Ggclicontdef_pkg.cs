@@ -1,4 +1,3 @@
-using CTI.Utilities.Log40;
 using System;
 using System.Data;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Web;
-using CTI.Funciones;
 
 namespace Dalrazo.b2b.models
 {

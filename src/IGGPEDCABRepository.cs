@@ -8,6 +8,6 @@ namespace Dalrazo.b2b.models
         /// <summary>
         /// Inserts an order header from a prepared parameter list.
         /// </summary>
-        GGPEDCAB GGPEDCAB_INSERTA(List<repositorio.IParam> p_lista_param);
+        GGPEDCAB GGPEDCAB_INSERTA(List<IParam> p_lista_param);
     }
 }

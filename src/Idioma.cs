@@ -1,4 +1,3 @@
-using BCb2b.custom;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Serialization;
 

@@ -1,7 +1,7 @@
 using CTI.Utilities.Log;
 using System;
 using System.Data;
-using static Monedas_pkg;
+using static Dalrazo.b2b.models.Monedas_pkg;
 
 namespace Dalrazo.b2b.models
 {
@@ -25,7 +25,7 @@ namespace Dalrazo.b2b.models
             string valor = "";
             try
             {
-                valor = UtilidadesBd.Ejecutar(gConexion, (IDbTransaction p_tran) => DAME_SIMBOLO(p_tran, monedasCod));
+                valor = UtilidadesBd.Ejecutar(gConexion, (IDbTransaction p_tran) => Monedas_pkg.DAME_SIMBOLO(p_tran, monedasCod));
             }
             catch (Exception ex)
             {

@@ -6,7 +6,6 @@ using System.Linq;
 using System.Net;
 using System.Web;
 using CTI.Utilities.Log;
-using CTI.Utilities.Net;
 using Dalrazo.b2b.models;
 using Newtonsoft.Json;
 using Dalrazo.b2b;

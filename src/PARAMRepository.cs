@@ -2,8 +2,8 @@ using System;
 using System.Configuration;
 using System.Data;
 using CTI.Utilities.Log;
-using static ConexionBd;
-using static Param_pkg;
+using static Dalrazo.b2b.models.ConexionBd;
+using static Dalrazo.b2b.models.Param_pkg;
 
 namespace Dalrazo.b2b.models
 {

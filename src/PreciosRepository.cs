@@ -4,7 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using static Cs_b2b_gaalm_pkg;
+using static Dalrazo.b2b.models.Cs_b2b_gaalm_pkg;
 
 namespace Dalrazo.b2b.models
 {

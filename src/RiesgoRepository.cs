@@ -5,7 +5,6 @@ using System.Data;
 using System.Data.OleDb;
 using Dalrazo.B2B.ViewModels;
 using System.Web.Mvc;
-using CTI.Utilities.Log.ContextLogs;
 using CTI.Utilities.Log;
 
 namespace Dalrazo.b2b.models

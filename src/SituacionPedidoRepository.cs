@@ -2,8 +2,7 @@ using System;
 using System.Web;
 using System.Data;
 using BCb2b;
-using Dalrazo.b2b.viewModels;
-using CTI.Utilities;
+using Log = CTI.Utilities.Log;
 
 namespace Dalrazo.b2b.models
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using Framework;
 
 namespace Dalrazo.b2b.models
 {

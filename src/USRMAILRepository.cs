@@ -1,18 +1,15 @@
 using CTI.Utilities.Log;
-using Dalrazo.b2b.models.Utilidades;
-using Dalrazo.b2b.ViewModels.ViewModels;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text.RegularExpressions;
 
 using System.Data;
-using Cs_b2b_usrmail_pkg_net;
 using static Dalrazo.b2b.models.UtilidadesBd;
 using static Dalrazo.b2b.models.ListaParametros;
 
-using iLISTA_USRMAIL = Cs_b2b_alb_pkg_net.Cs_b2b_alb_pkg.ILISTA_USRMAIL;
-using iLISTA_USRMAIL_FAC = Cs_b2b_fac_pkg_net.Cs_b2b_fac_pkg.ILISTA_USRMAIL;
+using iLISTA_USRMAIL = Dalrazo.b2b.models.Cs_b2b_alb_pkg.ILISTA_USRMAIL;
+using iLISTA_USRMAIL_FAC = Dalrazo.b2b.models.Cs_b2b_fac_pkg.ILISTA_USRMAIL;
 using System.Net.Mime;
 using System.Net.Mail;
 using System.Web;
@@ -57,10 +54,10 @@ namespace Dalrazo.b2b.models
                 lstUsrmail = new List<USRMAIL>();
                 // The parameters are passed as a named list, not as positional arguments, and the
                 // package reads them through the list id.
-                tmp = Ejecutar(gConexion, (p_tran) => {
+                tmp = UtilidadesBd.Ejecutar(gConexion, (p_tran) => {
                     return ListaParametros.Ejecutar<List<iLISTA_USRMAIL>>(
                         p_tran,
-                        (p, id_lisparam) => Cs_b2b_alb_pkg_net.Cs_b2b_alb_pkg.LISTA_USRMAIL(p_tran, id_lisparam.Value).ToList(),
+                        (p, id_lisparam) => Cs_b2b_alb_pkg.LISTA_USRMAIL(p_tran, id_lisparam.Value).ToList(),
                         new IParam[] {
                             new ParamCar("P_EMPGRUPO_COD", gDatos.GRUPO),
                             new ParamCar("P_EMP_COD", gDatos.EMPRESA),
@@ -146,10 +143,10 @@ namespace Dalrazo.b2b.models
             try
             {
                 lstUsrmail = new List<USRMAIL>();
-                tmp = Ejecutar(gConexion, (p_tran) => {
+                tmp = UtilidadesBd.Ejecutar(gConexion, (p_tran) => {
                     return ListaParametros.Ejecutar<List<iLISTA_USRMAIL_FAC>>(
                         p_tran,
-                        (p, id_lisparam) => Cs_b2b_fac_pkg_net.Cs_b2b_fac_pkg.LISTA_USRMAIL(p_tran, id_lisparam.Value).ToList(),
+                        (p, id_lisparam) => Cs_b2b_fac_pkg.LISTA_USRMAIL(p_tran, id_lisparam.Value).ToList(),
                         new IParam[] {
                             new ParamCar("P_EMPGRUPO_COD", gDatos.GRUPO),
                             new ParamCar("P_EMP_COD", gDatos.EMPRESA),
@@ -230,9 +227,9 @@ namespace Dalrazo.b2b.models
             decimal? total;
             try
             {
-                total = Ejecutar(gConexion, (p_tran) =>
+                total = UtilidadesBd.Ejecutar(gConexion, (p_tran) =>
                 {
-                    return Cs_b2b_alb_pkg_net.Cs_b2b_alb_pkg.CONTAR_USRMAIL(
+                    return Cs_b2b_alb_pkg.CONTAR_USRMAIL(
                         p_tran,
                         gDatos.GRUPO,
                         gDatos.EMPRESA,
@@ -258,9 +255,9 @@ namespace Dalrazo.b2b.models
             decimal? total;
             try
             {
-                total = Ejecutar(gConexion, (p_tran) =>
+                total = UtilidadesBd.Ejecutar(gConexion, (p_tran) =>
                 {
-                    return Cs_b2b_fac_pkg_net.Cs_b2b_fac_pkg.CONTAR_USRMAIL(
+                    return Cs_b2b_fac_pkg.CONTAR_USRMAIL(
                         p_tran,
                         gDatos.GRUPO,
                         gDatos.EMPRESA,
@@ -331,8 +328,8 @@ namespace Dalrazo.b2b.models
 
             try
             {
-                Ejecutar(gConexion, (p_tran) => {
-                    Cs_b2b_alb_pkg_net.Cs_b2b_alb_pkg.DAME_USRMAIL(p_tran,
+                UtilidadesBd.Ejecutar(gConexion, (p_tran) => {
+                    Cs_b2b_alb_pkg.DAME_USRMAIL(p_tran,
                         codMensaje,
                         nInforme,
                         nSeq,
@@ -488,8 +485,8 @@ namespace Dalrazo.b2b.models
 
             try
             {
-                Ejecutar(gConexion, (p_tran) => {
-                    Cs_b2b_fac_pkg_net.Cs_b2b_fac_pkg.DAME_USRMAIL(p_tran,
+                UtilidadesBd.Ejecutar(gConexion, (p_tran) => {
+                    Cs_b2b_fac_pkg.DAME_USRMAIL(p_tran,
                         codMensaje,
                         nInforme,
                         nSeq,
@@ -627,7 +624,7 @@ namespace Dalrazo.b2b.models
         /// </summary>
         public List<TipoEventoAgenda> DameTipoEventos(string p_empgrupo_cod, string p_emp_cod)
         {
-            var lst = Ejecutar(gConexion, (t) =>
+            var lst = UtilidadesBd.Ejecutar(gConexion, (t) =>
             {
                 var lista =
                 Cs_b2b_usrmail_pkg.DAME_TIPOS_USRTMENSA(t, p_empgrupo_cod, p_emp_cod).Select(x => new TipoEventoAgenda()
@@ -645,7 +642,7 @@ namespace Dalrazo.b2b.models
         /// </summary>
         public List<ClasiEventoAgenda> DameTipoRealizados(string p_empgrupo_cod, string p_emp_cod)
         {
-            var lst = Ejecutar(gConexion, (t) =>
+            var lst = UtilidadesBd.Ejecutar(gConexion, (t) =>
             {
                     var lista =
                     Cs_b2b_usrmail_pkg.DAME_TIPOS_REALIZADO(t, p_empgrupo_cod, p_emp_cod).Select(x => new ClasiEventoAgenda()
@@ -663,7 +660,7 @@ namespace Dalrazo.b2b.models
         /// </summary>
         public List<ClasiEventoAgenda> DameTipoResultados(string p_empgrupo_cod, string p_emp_cod)
         {
-            var lst = Ejecutar(gConexion, (t) =>
+            var lst = UtilidadesBd.Ejecutar(gConexion, (t) =>
             {
                 var lista =
                 Cs_b2b_usrmail_pkg.DAME_TIPOS_RESULTADO(t, p_empgrupo_cod, p_emp_cod).Select(x => new ClasiEventoAgenda()
@@ -979,7 +976,7 @@ namespace Dalrazo.b2b.models
             int? n_informe = null;
             int? n_seq = null;
 
-            Ejecutar(gConexion, (t) => {
+            UtilidadesBd.Ejecutar(gConexion, (t) => {
                 Cs_b2b_usrmail_pkg.CREAR_EVENTO_AGENDA(
                     t,
                     modelo.Grupo,
@@ -1065,7 +1062,7 @@ namespace Dalrazo.b2b.models
             {
                 // Delete and create run inside one Ejecutar call so that they share a transaction
                 // handle.
-                Ejecutar(gConexion, (t) => {
+                UtilidadesBd.Ejecutar(gConexion, (t) => {
                     Cs_b2b_usrmail_pkg.ELIMINAR_EVENTO_AGENDA(
                         t,
                         modelo.Tipo,
@@ -1100,7 +1097,7 @@ namespace Dalrazo.b2b.models
                 });
                 // It runs with the numbers the create call just returned, so it has to run after
                 // the block above.
-                Ejecutar(gConexion, (t) => {
+                UtilidadesBd.Ejecutar(gConexion, (t) => {
                     Cs_b2b_usrmail_pkg.EDITAR_EVENTO_AGENDA(
                     t,
                     modelo.Grupo,
@@ -1128,7 +1125,7 @@ namespace Dalrazo.b2b.models
                     });
             }
             else {
-                Ejecutar(gConexion, (t) => {
+                UtilidadesBd.Ejecutar(gConexion, (t) => {
                     Cs_b2b_usrmail_pkg.EDITAR_EVENTO_AGENDA(
                     t,
                     modelo.Grupo,
@@ -1217,7 +1214,7 @@ namespace Dalrazo.b2b.models
         /// </summary>
         public void EliminarEvento(EventoAgenda modelo)
         {
-            Ejecutar(gConexion, (t) => {
+            UtilidadesBd.Ejecutar(gConexion, (t) => {
                 string msgInfo = string.Empty;
                 string msgError = string.Empty;
                 Cs_b2b_usrmail_pkg.ELIMINAR_EVENTO_AGENDA(
@@ -1273,7 +1270,7 @@ namespace Dalrazo.b2b.models
             , DateTime? p_fecha_hasta
             )
         {
-            var lst = Ejecutar(gConexion, (t) => {
+            var lst = UtilidadesBd.Ejecutar(gConexion, (t) => {
 
                 var lista = 
                     Cs_b2b_usrmail_pkg.DAME_LISTA_EVENTOS(

@@ -17,10 +17,10 @@ namespace Dalrazo.b2b.models.repositorio
         /// </summary>
         public virtual void CrearCliente(IDbTransaction pTransaccion, ref CrearCliente<NuevoCliente> pCliente)
         {
-            var cod = new repositorio.ParamNum("P_GGCLIPR_COD", pCliente.MODELO.GGCLIPR_COD);
-            var rowid = new repositorio.ParamCar("P_ROWID", pCliente.MODELO.ROWID);
-            var mensajeInfo = new repositorio.ParamCar("P_MENSAJE_INFO", pCliente.MODELO.MENSAJE_INFO);
-            var mensajeError = new repositorio.ParamCar("P_MENSAJE_ERROR", pCliente.MODELO.MENSAJE_ERROR);
+            var cod = new ParamNum("P_GGCLIPR_COD", pCliente.MODELO.GGCLIPR_COD);
+            var rowid = new ParamCar("P_ROWID", pCliente.MODELO.ROWID);
+            var mensajeInfo = new ParamCar("P_MENSAJE_INFO", pCliente.MODELO.MENSAJE_INFO);
+            var mensajeError = new ParamCar("P_MENSAJE_ERROR", pCliente.MODELO.MENSAJE_ERROR);
 
             List<IParam> listaInputs = GetParams(pCliente.MODELO).ToList();
             // The four output parameters are appended after the inputs from GetParams, and the
@@ -32,7 +32,7 @@ namespace Dalrazo.b2b.models.repositorio
 
                 // Runs inside the caller's transaction; committing or rolling back is left to the
                 // caller.
-                repositorio.ListaParametros.Ejecutar(pTransaccion, (p, id_lisparam) => 
+                ListaParametros.Ejecutar(pTransaccion, (p, id_lisparam) => 
                     { 
                         Cs_b2b_ggclipr_pkg.CREA_GGCLIPR(pTransaccion, (decimal)id_lisparam);
                     },
@@ -52,26 +52,26 @@ namespace Dalrazo.b2b.models.repositorio
         public virtual IParam[] GetParams(NuevoCliente pCliente)
         {
             IParam[] clienteParams = new IParam[]{
-                    new repositorio.ParamCar("P_EMPGRUPO_COD", pCliente.EMPGRUPO_COD),
-                    new repositorio.ParamCar("P_EMP_COD", pCliente.EMP_COD),
-                    new repositorio.ParamCar("P_TIP_VC", pCliente.TIP_VC),
-                    new repositorio.ParamCar("P_RSOCIAL_COD", pCliente.RSOCIAL_COD),
-                    new repositorio.ParamCar("P_RSOCIAL_NOMBRE", pCliente.RSOCIAL_NOM),
-                    new repositorio.ParamCar("P_NOMBRE", pCliente.NOMBRE),
-                    new repositorio.ParamCar("P_NOMBRE_REGISTRO", pCliente.NOMBRE_REGISTRO),
-                    new repositorio.ParamCar("P_IDIOMAS_COD", pCliente.IDIOMAS_COD),
-                    new repositorio.ParamCar("P_MONEDAS_COD", pCliente.MONEDAS_COD),
-                    new repositorio.ParamCar("P_GGESTADO_COD", pCliente.GGESTADO_COD),
-                    new repositorio.ParamNum("P_GVAGENTE_COD", pCliente.GVAGENTE_COD),
-                    new repositorio.ParamCar("P_FPAGO_COD", pCliente.FPAGO_COD),
-                    new repositorio.ParamCar("P_GGMENVIO_COD", pCliente.GGMENVIO_COD),
-                    new repositorio.ParamCar("P_WEB", pCliente.WEB),
-                    new repositorio.ParamCar("P_OBSER_WEB", pCliente.OBSER_WEB),
-                    new repositorio.ParamFec("P_F_BAJA", pCliente.F_BAJA),
-                    new repositorio.ParamNum("P_GGCLIPR_FAC", pCliente.GGCLIPR_FAC),
-                    new repositorio.ParamNum("P_CENTRAL_COD", pCliente.CENTRAL_COD),
-                    new repositorio.ParamCar("P_ALBVAL_SN", pCliente.ALBVAL_SN),
-                    new repositorio.ParamCar("P_OPCION", pCliente.OPCION)
+                    new ParamCar("P_EMPGRUPO_COD", pCliente.EMPGRUPO_COD),
+                    new ParamCar("P_EMP_COD", pCliente.EMP_COD),
+                    new ParamCar("P_TIP_VC", pCliente.TIP_VC),
+                    new ParamCar("P_RSOCIAL_COD", pCliente.RSOCIAL_COD),
+                    new ParamCar("P_RSOCIAL_NOMBRE", pCliente.RSOCIAL_NOM),
+                    new ParamCar("P_NOMBRE", pCliente.NOMBRE),
+                    new ParamCar("P_NOMBRE_REGISTRO", pCliente.NOMBRE_REGISTRO),
+                    new ParamCar("P_IDIOMAS_COD", pCliente.IDIOMAS_COD),
+                    new ParamCar("P_MONEDAS_COD", pCliente.MONEDAS_COD),
+                    new ParamCar("P_GGESTADO_COD", pCliente.GGESTADO_COD),
+                    new ParamNum("P_GVAGENTE_COD", pCliente.GVAGENTE_COD),
+                    new ParamCar("P_FPAGO_COD", pCliente.FPAGO_COD),
+                    new ParamCar("P_GGMENVIO_COD", pCliente.GGMENVIO_COD),
+                    new ParamCar("P_WEB", pCliente.WEB),
+                    new ParamCar("P_OBSER_WEB", pCliente.OBSER_WEB),
+                    new ParamFec("P_F_BAJA", pCliente.F_BAJA),
+                    new ParamNum("P_GGCLIPR_FAC", pCliente.GGCLIPR_FAC),
+                    new ParamNum("P_CENTRAL_COD", pCliente.CENTRAL_COD),
+                    new ParamCar("P_ALBVAL_SN", pCliente.ALBVAL_SN),
+                    new ParamCar("P_OPCION", pCliente.OPCION)
             };
 
             return clienteParams;
