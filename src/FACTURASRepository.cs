@@ -334,14 +334,14 @@ namespace Dalrazo.b2b.models
 
                     if (!idioma.Equals("CAS"))
                     {
-                        // The first time a type code appears, its translation is fetched and
-                        // stored even when it is empty. Later rows with the same code read the
-                        // stored value.
+                        // The first time a type code appears, its translation is fetched and the
+                        // description shown (the row's name when there is none) is stored. Later
+                        // rows with the same code read the stored value.
                         if (!htFacturas.Contains(it.FACTUTIPO_COD + "#" + idioma))
                         {
                             string traduccion = TraduccirTipoFactura(it.FACTUTIPO_COD, idioma);
-                            htFacturas.Add(it.FACTUTIPO_COD + "#" + idioma, traduccion);
                             tipoFactur.DESCRIP = (!traduccion.Equals("")) ? traduccion : it.FACTUTIPO_NOMBRE;
+                            htFacturas.Add(it.FACTUTIPO_COD + "#" + idioma, tipoFactur.DESCRIP);
                         }
                         else
                         {
@@ -373,8 +373,8 @@ namespace Dalrazo.b2b.models
                         if (!htEfecto.Contains(it.EFECTO_COD + "#" + idioma))
                         {
                             string traduccion = TraduccirTipoEfecto(it.EFECTO_COD, idioma);
-                            htEfecto.Add(it.EFECTO_COD + "#" + idioma, traduccion);
                             tipoEfecto.DESCRIP = (!traduccion.Equals("")) ? traduccion : it.EFECTO_NOMBRE;
+                            htEfecto.Add(it.EFECTO_COD + "#" + idioma, tipoEfecto.DESCRIP);
                         }
                         else
                         {
@@ -439,7 +439,7 @@ namespace Dalrazo.b2b.models
             {
                 valor = UtilidadesBd.Ejecutar(this.gConexion, (p_tran) =>
                 Sptraddatos_pkg.DAME_TRADUC_CAMPO_B2B(p_tran, "FACTUTIPO", "DESCRIP",
-                idioma, "N", gDatos.TIPO_VC, codFactura, null, null, null, null, null, null, null, null, null));
+                idioma, "N", gDatos.TIPO_VC, codFactura, null, null, null, null, null, null, null, null, null)) ?? "";
             }
             catch (Exception e)
             {
@@ -460,7 +460,7 @@ namespace Dalrazo.b2b.models
             {
                 valor = UtilidadesBd.Ejecutar(this.gConexion, (p_tran) =>
                 Sptraddatos_pkg.DAME_TRADUC_CAMPO_B2B(p_tran, "TEFECT", "DESCRIP",
-                idioma, "N", codEfecto, null, null, null, null, null, null, null, null, null, null));
+                idioma, "N", codEfecto, null, null, null, null, null, null, null, null, null, null)) ?? "";
             }
             catch (Exception e)
             {

@@ -214,7 +214,7 @@ namespace Dalrazo.b2b.models
             try
             {
                 res = UtilidadesBd.Ejecutar(gConexion, p_tran => Sptraddatos_pkg.DAME_TRADUC_CAMPO_B2B(
-                    p_tran, "FACTUTIPO", "DESCRIP", idioma, "N", gDatos.TIPO_VC, codFactura, null, null, null, null, null, null, null, null, null));
+                    p_tran, "FACTUTIPO", "DESCRIP", idioma, "N", gDatos.TIPO_VC, codFactura, null, null, null, null, null, null, null, null, null)) ?? "";
             }
             catch (Exception ex)
             {
