@@ -73,7 +73,7 @@ namespace Dalrazo.b2b.models
                                             PATH_FIC = ed.PATH_FIC,
                                             OBSER = ed.OBSER,
                                             DESCRIP = ed.DESCRIP,
-                                            SPGRAFTIP_COD = ed.DESCRIP
+                                            SPGRAFTIP_COD = ed.SPGRAFTIP_COD
                                         };
                                     }));
                         }

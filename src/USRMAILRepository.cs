@@ -1020,6 +1020,8 @@ namespace Dalrazo.b2b.models
                     string endTime = end.ToString("yyyyMMddTHHmmssZ");
 
                     MailMessage correo = new MailMessage();
+                    // The sender of the mail settings, as .NET's MailMessage() sets it (Mono's leaves it unset).
+                    if (correo.From == null) correo.From = new MailAddress(((System.Net.Configuration.SmtpSection)System.Configuration.ConfigurationManager.GetSection("system.net/mailSettings/smtp")).From);
                     correo.To.Add(new MailAddress(modelo.Email, modelo.UsuarioDestino));
                     correo.Body = modelo.Descripcion;
                     correo.Subject = modelo.Asunto;
@@ -1171,17 +1173,20 @@ namespace Dalrazo.b2b.models
 
 
                     MailMessage correo = new MailMessage();
+                    if (correo.From == null) correo.From = new MailAddress(((System.Net.Configuration.SmtpSection)System.Configuration.ConfigurationManager.GetSection("system.net/mailSettings/smtp")).From);
                     correo.To.Add(new MailAddress(modelo.Email, modelo.UsuarioDestino));
                     correo.Body = modelo.Descripcion;
                     correo.Subject = modelo.Asunto;
 
                     // On a type change, the old key is cancelled and an invitation goes out under
-                    // the new key. Both calls use the same message object, so the second send sees
-                    // the header, subject and alternate views the first one set.
+                    // the new key, in a message of its own (the cancellation's header, subject and
+                    // alternate views stay on the first one).
                     if (modelo.Tipo != modelo.TipoNuevo)
                     {
                         EliminarAgendaOutlook(correo, startOrigen, endOrigen, modelo.Cliente, modelo.NombreCliente, modelo.NombreTipo, modelo.Tipo, modelo.N_Informe, modelo.N_Seq);
-                        EnviarAgendaOutlook(correo, start, end, modelo.Cliente, modelo.NombreCliente, modelo.NombreTipo, modelo.TipoNuevo, n_mensaje, n_seq);
+                        MailMessage invitacion = new MailMessage { From = correo.From, Body = modelo.Descripcion, Subject = modelo.Asunto };
+                        invitacion.To.Add(new MailAddress(modelo.Email, modelo.UsuarioDestino));
+                        EnviarAgendaOutlook(invitacion, start, end, modelo.Cliente, modelo.NombreCliente, modelo.NombreTipo, modelo.TipoNuevo, n_mensaje, n_seq);
 
                     }
                     else
@@ -1245,6 +1250,7 @@ namespace Dalrazo.b2b.models
             string endOrigenTime = end.ToString("yyyyMMddTHHmmssZ");
 
             MailMessage correo = new MailMessage();
+            if (correo.From == null) correo.From = new MailAddress(((System.Net.Configuration.SmtpSection)System.Configuration.ConfigurationManager.GetSection("system.net/mailSettings/smtp")).From);
             correo.To.Add(new MailAddress(modelo.Email, modelo.UsuarioDestino));
             correo.Body = modelo.Descripcion;
             correo.Subject = modelo.Asunto;
