@@ -34,3 +34,9 @@ INSERT INTO IDIOMAS VALUES ('ESP', 'es-ES', 'ESPAÑOL');
 -- ArticulosTests (GAARTRepository.getArticulo with a language): an article and its English description.
 INSERT INTO GAART VALUES ('PK', 'ART-D1', 'Llave inglesa 10 mm', 'G21', 'UNID', '2023-05-10', NULL, 'S', 'N', 'N', 'UD', NULL, 'UD', 'CJ', 'UD', 'N', 'V', '4301', 'CEN');
 INSERT INTO GAARTIDIOMAS VALUES ('PK', 'ART-D1', 'ENG', '10 mm spanner');
+
+-- ClientesTests: a company (razón social), client classifications (one read, one updated) and an agent.
+INSERT INTO RSOCIAL VALUES ('CL-RS8001', 'FERRETERIA NORTE SL', 'POL. CANTABRIA 4', '26009', 'ES', '26', '26089', 'LOGROÑO', 'AP 12', '941000010', '941000019', 'www.norte.test', 'EUR', 'S', 2500.75, 'C', '001', 'N', 'S', 'PK', '01', 'FERRETERIA NORTE SOCIEDAD LIMITADA');
+INSERT INTO GGCLICLASI VALUES ('PK', 'V', 8001, 'ZONA', 'NORTE', 'Zona norte', NULL);
+INSERT INTO GGCLICLASI VALUES ('PK', 'V', 8002, 'ZONA', 'NORTE', 'Zona norte', NULL);
+INSERT INTO GVAGENTE VALUES ('PK', 8012, 'JUAN GARCIA', '2018-09-01 00:00:00', NULL, 8201, 'AC', 'JGARCIA');
