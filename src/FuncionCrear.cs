@@ -43,8 +43,8 @@ namespace Dalrazo.b2b.models {
 		public static TDelegado Crear<TDelegado>(this IDbConnection p_conexion, Config p_config = null) where TDelegado : class {
 			if (p_conexion == null)
 				throw new ArgumentNullException("p_conexion");
-			var v_invoke = typeof(TDelegado).GetMethod("Invoke");
-			if (!typeof(Delegate).IsAssignableFrom(typeof(TDelegado)) || v_invoke.GetParameters().Length == 0 || v_invoke.GetParameters()[0].ParameterType != typeof(IDbTransaction))
+			var v_parametros = typeof(Delegate).IsAssignableFrom(typeof(TDelegado)) ? typeof(TDelegado).GetMethod("Invoke").GetParameters() : new System.Reflection.ParameterInfo[0];
+			if (v_parametros.Length == 0 || v_parametros[0].ParameterType != typeof(IDbTransaction))
 				throw new ArgumentException("El delegado debe recibir como primer parámetro la transacción", "TDelegado");
 			return (TDelegado)(Object)Obtener(cache_, p_conexion, typeof(TDelegado), p_config ?? Config.Predeterminada, false);
 		}
