@@ -885,6 +885,13 @@ namespace Dalrazo.b2b.models
         /// Sends a cancellation for the event key. Both METHOD and the content-type method are
         /// CANCEL, and together with the UID they tell the calendar which entry to remove.
         /// </summary>
+        // The sender of the mail settings, as .NET's MailMessage() sets it (Mono's leaves it unset).
+        private static void PonerRemitente(MailMessage p_correo)
+        {
+            if (p_correo.From == null)
+                p_correo.From = new MailAddress(((System.Net.Configuration.SmtpSection)System.Configuration.ConfigurationManager.GetSection("system.net/mailSettings/smtp")).From);
+        }
+
         private void EliminarAgendaOutlook(MailMessage message, DateTime? startDate, DateTime? endDate, int? codigoCliente, string cliente, string tipo, String usrtmnsa_cod, int? n_informe, int? n_sec)
         {
             // The trace text is the same one the send method writes, so the logs do not show
@@ -1020,8 +1027,7 @@ namespace Dalrazo.b2b.models
                     string endTime = end.ToString("yyyyMMddTHHmmssZ");
 
                     MailMessage correo = new MailMessage();
-                    // The sender of the mail settings, as .NET's MailMessage() sets it (Mono's leaves it unset).
-                    if (correo.From == null) correo.From = new MailAddress(((System.Net.Configuration.SmtpSection)System.Configuration.ConfigurationManager.GetSection("system.net/mailSettings/smtp")).From);
+                    PonerRemitente(correo);
                     correo.To.Add(new MailAddress(modelo.Email, modelo.UsuarioDestino));
                     correo.Body = modelo.Descripcion;
                     correo.Subject = modelo.Asunto;
@@ -1173,7 +1179,7 @@ namespace Dalrazo.b2b.models
 
 
                     MailMessage correo = new MailMessage();
-                    if (correo.From == null) correo.From = new MailAddress(((System.Net.Configuration.SmtpSection)System.Configuration.ConfigurationManager.GetSection("system.net/mailSettings/smtp")).From);
+                    PonerRemitente(correo);
                     correo.To.Add(new MailAddress(modelo.Email, modelo.UsuarioDestino));
                     correo.Body = modelo.Descripcion;
                     correo.Subject = modelo.Asunto;
@@ -1250,7 +1256,7 @@ namespace Dalrazo.b2b.models
             string endOrigenTime = end.ToString("yyyyMMddTHHmmssZ");
 
             MailMessage correo = new MailMessage();
-            if (correo.From == null) correo.From = new MailAddress(((System.Net.Configuration.SmtpSection)System.Configuration.ConfigurationManager.GetSection("system.net/mailSettings/smtp")).From);
+            PonerRemitente(correo);
             correo.To.Add(new MailAddress(modelo.Email, modelo.UsuarioDestino));
             correo.Body = modelo.Descripcion;
             correo.Subject = modelo.Asunto;
