@@ -97,9 +97,8 @@ namespace Dalrazo.b2b.models
                             {
                                 v_fpago_cod = row.FPAGO_COD;
                                 FPAGO fpago = repoFPago.getFormaPagoFac(row.FPAGO_COD, filtroViewModel.codigoIdioma);
-                                // Same fallback for the payment method; a null description makes
-                                // Equals throw here.
-                                v_fpago_desc = !fpago.DESCRIP.Equals("") ? fpago.DESCRIP : row.FPAGO_COD;
+                                // Same fallback for the payment method, also when the lookup finds none.
+                                v_fpago_desc = fpago != null && !fpago.DESCRIP.Equals("") ? fpago.DESCRIP : row.FPAGO_COD;
                             }
 
                             v_lista_facturas.Add(new Factura347()

@@ -219,6 +219,9 @@ namespace Dalrazo.b2b.models.Tests {
 				new object[] { v_f.CFIVALIBRO_COD, v_f.FACTUTIPO_COD, v_f.FACTUTIPO_DESC, v_f.GGCLIPR_COD, v_f.GGCLIPR_NOM, v_f.F_FACTURA, v_f.FPAGO_COD, v_f.FPAGO_DESC, v_f.IMPORTE, v_f.MONEDAS_SIM });
 			Assert.Equal(1815m, v_informe.TotalFacturas.TOTAL);
 			Assert.Equal("€", v_informe.TotalFacturas.MONEDAS_SIM);
+
+			// A payment method with no description at all (the lookup gives null) shows its code.
+			Assert.Equal(new[] { "30-DAY TRANSFER", "XXZ" }, Detalle("PT", null, "FA-SUR").ListadoFacturas.Select(f => f.FPAGO_DESC));
 		}
 
 		[Fact]
