@@ -219,6 +219,21 @@ namespace Dalrazo.b2b.models
             X509Certificate2 p_certificado = null,
             Func<string, T> p_conversorRespuesta = null)
         {
+            return Invoca(p_metodo, p_uri, null, p_cabeceras, p_datos, p_tipoDatos, p_tipoRespuesta, p_certificado, p_conversorRespuesta);
+        }
+
+        // The body of the overload above, with the value of the Accept header (none if empty).
+        static T Invoca<T>(
+            string p_metodo,
+            string p_uri,
+            string p_accept,
+            IDictionary<string, string> p_cabeceras,
+            object p_datos,
+            TipoContenido p_tipoDatos,
+            TipoContenido p_tipoRespuesta,
+            X509Certificate2 p_certificado,
+            Func<string, T> p_conversorRespuesta)
+        {
             string url, datos;
             /* Adapto los datos:
              *  Si el método no es GET serializo los datos según su tipo para el cuerpo de la invocación.
@@ -258,7 +273,7 @@ namespace Dalrazo.b2b.models
             }
             /* Hago la invocación:
              */
-            var respuesta = Invoca(p_metodo, url, p_cabeceras, datos, p_tipoDatos, p_tipoRespuesta, p_certificado, p_conversorRespuesta);
+            var respuesta = Invoca(p_metodo, url, p_accept, p_cabeceras, datos, p_tipoDatos, p_tipoRespuesta, p_certificado, p_conversorRespuesta);
             return respuesta;
         }
 
@@ -305,7 +320,7 @@ namespace Dalrazo.b2b.models
             var cabeceras = p_cabeceras == null ? null : p_cabeceras.GetType().GetProperties().ToDictionary(
                 p_propiedad => p_propiedad.Name,
                 p_propiedad => Convert.ToString(p_propiedad.GetValue(p_cabeceras)));
-            var respuesta = Invoca(p_metodo, p_uri, cabeceras, p_datos, p_tipoDatos, p_tipoRespuesta, p_certificado, p_conversorRespuesta);
+            var respuesta = Invoca(p_metodo, p_uri, accept, cabeceras, p_datos, p_tipoDatos, p_tipoRespuesta, p_certificado, p_conversorRespuesta);
             return respuesta;
         }
 

@@ -1,5 +1,10 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading.Tasks;
 using Newtonsoft.Json.Linq;
 using ServicioWeb;
 using Xunit;
@@ -84,6 +89,33 @@ namespace Dalrazo.b2b.models.Tests {
 				(object)new { REPORT = "albaran.rpt" }, TipoContenido.application__json, TipoContenido.application__json);
 			Assert.True(v_report.OK);
 			Assert.Equal("albaran.rpt", v_report.Objeto);
+		}
+
+		[Fact]
+		public void Invoca_AcceptCabecerasEnObjetoYCuerpoDeFormulario_LleganAlServidor() {
+			// A listener of the test's own answers what it received: the Accept, the header "sid" and the body.
+			var v_libre = new TcpListener(IPAddress.Loopback, 0);
+			v_libre.Start();
+			string v_direccion = "http://127.0.0.1:" + ((IPEndPoint)v_libre.LocalEndpoint).Port + "/";
+			v_libre.Stop();
+			using (var v_escuchador = new HttpListener()) {
+				v_escuchador.Prefixes.Add(v_direccion);
+				v_escuchador.Start();
+				Task.Run(() => {
+					HttpListenerContext v_contexto = v_escuchador.GetContext();
+					byte[] v_eco = Encoding.UTF8.GetBytes(v_contexto.Request.Headers["Accept"] + "|" + v_contexto.Request.Headers["sid"] + "|"
+						+ new StreamReader(v_contexto.Request.InputStream).ReadToEnd());
+					v_contexto.Response.OutputStream.Write(v_eco, 0, v_eco.Length);
+					v_contexto.Response.Close();
+				});
+
+				// Mono: the form body's HttpUtility would otherwise read its encoder from the web configuration, which, outside
+				// the default application domain, replaces this domain's App.config for every later test.
+				System.Web.Util.HttpEncoder.Current = System.Web.Util.HttpEncoder.Default;
+				string v_recibido = UtilidadesWebApi.Invoca<string>("POST", v_direccion, "application/json", new { sid = "S-1" },
+					new { REPORT = "albaran 7", OPC = "PDF" }, TipoContenido.application__x_www_form_urlencoded, TipoContenido.Ninguno, null, p_texto => p_texto);
+				Assert.Equal("application/json|S-1|REPORT=albaran+7&OPC=PDF", v_recibido);
+			}
 		}
 
 		[Fact]
