@@ -881,10 +881,6 @@ namespace Dalrazo.b2b.models
             }
         }
 
-        /// <summary>
-        /// Sends a cancellation for the event key. Both METHOD and the content-type method are
-        /// CANCEL, and together with the UID they tell the calendar which entry to remove.
-        /// </summary>
         // The sender of the mail settings, as .NET's MailMessage() sets it (Mono's leaves it unset).
         private static void PonerRemitente(MailMessage p_correo)
         {
@@ -892,6 +888,10 @@ namespace Dalrazo.b2b.models
                 p_correo.From = new MailAddress(((System.Net.Configuration.SmtpSection)System.Configuration.ConfigurationManager.GetSection("system.net/mailSettings/smtp")).From);
         }
 
+        /// <summary>
+        /// Sends a cancellation for the event key. Both METHOD and the content-type method are
+        /// CANCEL, and together with the UID they tell the calendar which entry to remove.
+        /// </summary>
         private void EliminarAgendaOutlook(MailMessage message, DateTime? startDate, DateTime? endDate, int? codigoCliente, string cliente, string tipo, String usrtmnsa_cod, int? n_informe, int? n_sec)
         {
             // The trace text is the same one the send method writes, so the logs do not show

@@ -60,7 +60,7 @@ namespace Oracle.ManagedDataAccess.Client {
 			}
 		}
 
-		// The database file of a script: created and filled on first use, removed when the process ends.
+		// The database file of a script: created and filled on first use, removed when the process or the domain ends.
 		private static string BaseDatos(string p_script) {
 			if (!Path.IsPathRooted(p_script) && File.Exists(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, p_script)))
 				p_script = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, p_script);
@@ -70,10 +70,12 @@ namespace Oracle.ManagedDataAccess.Client {
 				if (g_bases.TryGetValue(p_script, out v_fichero)) return v_fichero;
 				string v_texto = File.ReadAllText(p_script);
 				v_fichero = Path.Combine(Path.GetTempPath(), "oracle-standin-" + Guid.NewGuid().ToString("N") + ".db");
-				AppDomain.CurrentDomain.ProcessExit += (s, e) => {
+				EventHandler v_borrar = (s, e) => {
 					foreach (string v_f in new[] { v_fichero, v_fichero + "-wal", v_fichero + "-shm", v_fichero + "-journal" })
 						try { File.Delete(v_f); } catch (IOException) { }
 				};
+				AppDomain.CurrentDomain.ProcessExit += v_borrar;
+				AppDomain.CurrentDomain.DomainUnload += v_borrar;   // a test runner's domain ends without ProcessExit
 				using (var v_conexion = new SqliteConnection("Data Source=" + v_fichero)) {
 					v_conexion.Open();
 					using (var v_comando = v_conexion.CreateCommand()) {

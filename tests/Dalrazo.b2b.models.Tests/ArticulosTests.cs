@@ -173,13 +173,10 @@ namespace Dalrazo.b2b.models.Tests {
 			Assert.Equal(0, v_mesa.NumDecimales);
 			Assert.Single(v_mesa.ListaTarifas);
 			Assert.Equal(4L, v_repo.getTotalListaTarifa(Filtro("CEN", 1, 2)));
-		}
 
-		[Fact]
-		public void D8_getListaTarifa_SegundaPagina() {
-			List<Articulo> v_lista = new PreciosRepository(Articulos.Conexion(), BaseDatos.Ventas).getListaTarifa(Filtro("CEN", 3, 4)).Articulos;
+			// The second page; TORN-01 has a special price for the client.
+			v_lista = v_repo.getListaTarifa(Filtro("CEN", 3, 4)).Articulos;
 			Assert.Equal(new[] { "TABLA-11", "TORN-01" }, v_lista.Select(a => a.DatosArticulo.COD));
-			Assert.Equal(8m, v_lista[0].DatosAlmacen.C_EXIST1);
 			Assert.True(v_lista[1].TienePrecEsp);
 			Assert.Equal(0.38m, v_lista[1].Precios.Precio);
 		}

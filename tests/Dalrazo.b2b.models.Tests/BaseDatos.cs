@@ -16,8 +16,10 @@ namespace Dalrazo.b2b.models.Tests {
 			string v_ruta = Path.Combine(v_dir, p_scripts[0]);
 			if (p_scripts.Length > 1) {
 				v_ruta = Path.Combine(Path.GetTempPath(), "dalrazo-" + System.Diagnostics.Process.GetCurrentProcess().Id + "-" + string.Join("+", p_scripts));
-				if (!File.Exists(v_ruta))
+				if (!File.Exists(v_ruta)) {
 					File.WriteAllText(v_ruta, string.Join("\n", p_scripts.Select(s => File.ReadAllText(Path.Combine(v_dir, s)))));
+					AppDomain.CurrentDomain.DomainUnload += (s, e) => File.Delete(v_ruta);
+				}
 			}
 			return new Oracle.ManagedDataAccess.Client.OracleConnection("Data Source=" + v_ruta);
 		}

@@ -306,6 +306,10 @@ namespace Dalrazo.b2b.models.Tests {
 
 		static Buzon() {
 			Directory.CreateDirectory(Directorio);
+			AppDomain.CurrentDomain.DomainUnload += (s, e) => {
+				foreach (string v_f in Directory.GetFiles(Directorio, v_prefijo + "*")) File.Delete(v_f);
+				if (!Directory.EnumerateFileSystemEntries(Directorio).Any()) Directory.Delete(Directorio);
+			};
 			var v_escucha = new TcpListener(IPAddress.Loopback, 0);
 			v_escucha.Start();
 			try {

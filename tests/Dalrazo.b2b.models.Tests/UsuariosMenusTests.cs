@@ -216,15 +216,19 @@ namespace Dalrazo.b2b.models.Tests {
 		}
 
 		[Fact]
-		public void Escrituras_ErroresSinExcepcion() {
-			// The routine's message (no such item) and a missing routine are both logged only.
-			Menus().actualizarMenuItem(new Usmenu { COD = "M9", ETIQUETA = "Nada" });
+		public void Escrituras_ErroresSinExcepcion_NadaEscrito() {
+			// The routine's message (no such item) is logged only, and nothing is written for the item.
+			MenuRepository v_menus = Menus();
+			v_menus.actualizarMenuItem(new Usmenu { COD = "M9", ETIQUETA = "Nada" });
+			v_menus.actualizarConfigMenu("M9", null, "ICONO", "nada", "M");
+			v_menus.actualizarIdioma("M9", "Nada", "ENG", "Nothing", "M");
+			Assert.Null(v_menus.obtenerMenuItemDescrip("M9", "es-ES"));
+			Assert.Empty(v_menus.obtenerConfigMenu("M9"));
+			Assert.Empty(v_menus.obtenerIdiomas("M9"));
+			// A missing routine is logged only too.
 			SinProcedimientos().actualizarMenuItem(new Usmenu { COD = "M1", ETIQUETA = "Nada" });
 			SinProcedimientos().actualizarConfigMenu("M101", 1, "ICONO", "nada", "M");
-			Menus().actualizarConfigMenu("M9", null, "ICONO", "nada", "M");
 			SinProcedimientos().actualizarIdioma("M102", "Mis pedidos", "ENG", "Nothing", "M");
-			Menus().actualizarIdioma("M9", "Nada", "ENG", "Nothing", "M");
-			Assert.Equal("Pedidos", Menus().obtenerMenuItemDescrip("M1", "es-ES"));
 		}
 	}
 
