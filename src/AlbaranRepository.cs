@@ -221,9 +221,12 @@ namespace Dalrazo.b2b.models
                             throw new Exception(mensajeError + " " + mensajeInfo);
                         lineaGGALBLIN.N_LIN = correlativo.ToString();
 
-                        // Unlike creation, lot movements are recorded for every line whatever the
-                        // article's lot setting.
-                        MovimientoLotes(p_transaccion, lineaGGALBLIN, valorLoteDefecto, codUbicacionDefecto);
+                        // As in creation, lot movements are recorded only for articles managed by
+                        // lot.
+                        if (lineaGGALBLIN.articulo.LOTES_SN == "S")
+                        {
+                            MovimientoLotes(p_transaccion, lineaGGALBLIN, valorLoteDefecto, codUbicacionDefecto);
+                        }
                     }
 
                     Cs_b2b_alb_pkg.ACTUALIZA_GGALBCAB(p_transaccion, albaran.cabeceraAlbaran.EMPGRUPO_COD, 

@@ -397,7 +397,8 @@ namespace Dalrazo.b2b.models.Tests {
 
 		[Fact]
 		public void ModificarAlbaran_BorraAnadeYActualiza() {
-			var v_albaran = Albaran(700, Linea("ART-L", "S", 2, 5, "AX", 401));
+			// ART-N is not by lot (and has no lots): as in creation, it gets no lot record.
+			var v_albaran = Albaran(700, Linea("ART-L", "S", 2, 5, "AX", 401), Linea("ART-N", "N", 1, 0, "AX", 401));
 			v_albaran.cabeceraAlbaran.GGALBTIP_COD = "AX";
 			v_albaran.cabeceraAlbaran.N_ALBARAN = 401;
 			v_albaran.cabeceraAlbaran.SU_REF_ALB = "DESPUES";
@@ -412,7 +413,7 @@ namespace Dalrazo.b2b.models.Tests {
 
 			Assert.True(Repositorio().ModificarAlbaran(v_albaran, v_borrar, v_dtosBorrar, "LOTDEF", "U0"));
 
-			Assert.Equal(new[] { "2:ART-1", "3:ART-L" }, new GGALBLINRepository(DatosAlbaranes.Conexion(), BaseDatos.Ventas)
+			Assert.Equal(new[] { "2:ART-1", "3:ART-L", "4:ART-N" }, new GGALBLINRepository(DatosAlbaranes.Conexion(), BaseDatos.Ventas)
 				.getLineasAlbaran("AX", 401, 700, null).Select(l => l.N_LIN + ":" + l.GAART_COD));
 			Assert.Equal("3:L1:2", (string)DatosAlbaranes.Filas("SELECT N_LIN || ':' || LOTE || ':' || C_UNI1 FROM GGALBLINLO WHERE GGALBTIP_COD = 'AX' AND N_ALBARAN = 401").Single()[0]);
 			// Lines total 10 + 10: the new discount of 5 is 25 %.
