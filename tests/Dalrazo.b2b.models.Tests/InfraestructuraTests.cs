@@ -108,14 +108,14 @@ namespace Dalrazo.b2b.models.Tests {
 			Assert.False(v_usuario.EsAdministrador);
 		}
 
-		// Each @name becomes "?" and a copy of its parameter, in text order (repeats included); an unknown name binds nothing.
+		// Each @name becomes "?" and a copy of its parameter, in text order (repeats included); an unknown name stays as it was.
 		[Fact]
 		public void ConvertNamedParametersToPositionalParameters_EnOrdenDelTexto() {
 			var v_comando = new OracleCommand { CommandText = "SELECT @b, @a FROM T WHERE X = @a OR Y = @otro" };
 			v_comando.Parameters.Add(new OracleParameter { ParameterName = "a", Value = 1, DbType = DbType.Int32 });
 			v_comando.Parameters.Add(new OracleParameter { ParameterName = "b", Value = "dos", Size = 3 });
 			OleDbCommandExtensions.ConvertNamedParametersToPositionalParameters(v_comando);
-			Assert.Equal("SELECT ?, ? FROM T WHERE X = ? OR Y = ?", v_comando.CommandText);
+			Assert.Equal("SELECT ?, ? FROM T WHERE X = ? OR Y = @otro", v_comando.CommandText);
 			var v_parametros = v_comando.Parameters.Cast<IDbDataParameter>().ToList();
 			Assert.Equal(new[] { "@parameter0=dos", "@parameter1=1", "@parameter2=1" }, v_parametros.Select(p => p.ParameterName + "=" + p.Value));
 			Assert.Equal(new[] { DbType.String, DbType.Int32, DbType.Int32 }, v_parametros.Select(p => p.DbType).ToArray());

@@ -11,8 +11,8 @@ namespace Dalrazo.b2b.models.Bd.OleDb
         public static void ConvertNamedParametersToPositionalParameters( IDbCommand command )
         {
             List<IDbDataParameter> newParameters = new List<IDbDataParameter>();
-            // Every match becomes "?", even when no parameter carries that name, so an unknown
-            // token still turns into a placeholder with nothing bound to it.
+            // A match becomes "?" only when a parameter carries that name; an unknown
+            // token is left in the text as it was.
             command.CommandText = Regex.Replace( command.CommandText, @"(@\w*)", match =>
             {
                 // Parameter names are compared without the leading "@", so a parameter named "id"
@@ -33,7 +33,7 @@ namespace Dalrazo.b2b.models.Bd.OleDb
                     newParam.Value = param.Value;
                     newParameters.Add( newParam );
                 }
-                return "?";
+                return param != null ? "?" : match.Value;
             } );
 
             // The original parameters are dropped only after the text has been scanned, because
