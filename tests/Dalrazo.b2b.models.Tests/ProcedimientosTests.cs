@@ -62,20 +62,14 @@ namespace Dalrazo.b2b.models.Tests {
 			Assert.Null(v_clasif);
 		}
 
-		// A ref argument is sent in by both; the OleDb factory copies its new value back, Oracle's keeps the caller's.
+		// A ref argument is sent in, and both factories copy its new value back.
 		[Theory, MemberData(nameof(Factorias))]
-		public void ParametroRef_SeEnviaYSoloOleDbLoDevuelve(string p_factoria) {
+		public void ParametroRef_SeEnviaYSeDevuelve(string p_factoria) {
 			string v_moneda = "usd"; int? v_decim = null, v_decpr = 9;
 			Conexion(p_factoria).Ejecutar(t => Ggemp_pkg.DAME_DECIMALES_MONEDA(t, "PK", "01", ref v_moneda, ref v_decim, ref v_decpr));
-			if (p_factoria == "OleDb") {
-				Assert.Equal("USD", v_moneda);
-				Assert.Equal(2, v_decim);
-				Assert.Equal(6, v_decpr);
-			} else {
-				Assert.Equal("usd", v_moneda);
-				Assert.Null(v_decim);
-				Assert.Equal(9, v_decpr);
-			}
+			Assert.Equal("USD", v_moneda);
+			Assert.Equal(2, v_decim);
+			Assert.Equal(6, v_decpr);
 		}
 
 		[Theory, MemberData(nameof(Factorias))]

@@ -767,9 +767,9 @@ namespace Dalrazo.b2b.models.Bd.OracleClient
             Descriptor = ObtenerDescriptor(p_tipos, p_parametro.ParameterType)
          })
             .ToArray();
-         // These are the parameters declared as output only. They are written back to the caller
+         // These are the parameters declared as output or input-output. They are written back to the caller
          // after the call, and each one is traced as "name = value".
-         var v_parametrosDeSalida = v_parametros.Where(p_parametro => p_parametro.Parametro.DeSalida);
+         var v_parametrosDeSalida = v_parametros.Where(p_parametro => p_parametro.Parametro.DeSalida || p_parametro.Parametro.DeEntradaSalida);
          Variable v_resultado = null;
          IDescriptorTipo v_descriptorResultado = null;
          Variable v_parametroResultado = null;
