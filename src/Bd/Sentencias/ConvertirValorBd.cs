@@ -30,19 +30,18 @@ namespace Dalrazo.b2b.models.Bd.Sentencias
             // Ceq yields 0 when the value is not DBNull.Value, so this jumps to the label that
             // calls metodo.
             p_codigo.Emit(OpCodes.Brfalse_S, nulo);
-            // DBNull path: the kept copy is dropped and default(T) is pushed instead. The result
-            // is then a T? that has a value, not an empty one.
+            // DBNull path: the kept copy is dropped and an empty T? is pushed instead.
             p_codigo.Emit(OpCodes.Pop);
-            var loc = p_codigo.DeclareLocal(typeof(T));
+            var loc = p_codigo.DeclareLocal(typeof(T?));
             p_codigo.Emit(OpCodes.Ldloca, loc);
-            p_codigo.Emit(OpCodes.Initobj, typeof(T));
+            p_codigo.Emit(OpCodes.Initobj, typeof(T?));
             p_codigo.Emit(OpCodes.Ldloc, loc);
             p_codigo.Emit(OpCodes.Br_S, sig);
             p_codigo.MarkLabel(nulo);
             p_codigo.Emit(OpCodes.Call, metodo);
-            p_codigo.MarkLabel(sig);
-            // Both paths reach here with a T on the stack, which is wrapped in Nullable<T>.
+            // The converted T is wrapped in Nullable<T>; both paths then reach sig with a T? on the stack.
             p_codigo.Emit(OpCodes.Newobj, typeof(T?).GetConstructor(new System.Type[]{ typeof(T) }));
+            p_codigo.MarkLabel(sig);
         }
     }
 }
