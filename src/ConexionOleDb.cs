@@ -59,9 +59,19 @@ namespace Dalrazo.b2b.models
             Trace.WriteLine("Conectando a la base de datos");
 
             // p_cadenaConexion is a format template: {0} user, {1} password, {2} database. Values
-            // are inserted without escaping, and a stray brace in the template makes String.Format
+            // are quoted by the builder, and a stray brace in the template makes String.Format
             // throw FormatException.
-            string s = String.Format(p_cadenaConexion, p_usuario, p_password, p_bd);
+            string[] marcas = { Guid.NewGuid().ToString("N"), Guid.NewGuid().ToString("N"), Guid.NewGuid().ToString("N") };
+            OleDbConnectionStringBuilder constructor = new OleDbConnectionStringBuilder(String.Format(p_cadenaConexion, marcas[0], marcas[1], marcas[2]));
+            string[] claves = new string[constructor.Keys.Count];
+            constructor.Keys.CopyTo(claves, 0);
+            foreach (string clave in claves)
+            {
+                string valor = Convert.ToString(constructor[clave]);
+                if (valor.Contains(marcas[0]) || valor.Contains(marcas[1]) || valor.Contains(marcas[2]))
+                    constructor[clave] = valor.Replace(marcas[0], p_usuario).Replace(marcas[1], p_password).Replace(marcas[2], p_bd);
+            }
+            string s = constructor.ConnectionString;
             return Conectar(s, p_error);
         }
 
