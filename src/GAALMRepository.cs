@@ -124,12 +124,10 @@ namespace Dalrazo.b2b.models
                             GAART v_gaart = new GAART { COD = v_iArticulo.COD, DESCRIP = v_iArticulo.DESCRIP, GAUNITIP_UNI1 = v_iArticulo.GAUNITIP_UNI1 };
                             v_articulo.DatosArticulo = v_gaart;
                             v_articulo.TipoArticulo= v_iArticulo.TIPO_ART;
-                            // Throws when no unit matches the item's GAUNITIP_UNI1, because
-                            // First() needs at least one match. The catch below then drops the
-                            // whole page, including items already built, and returns an empty
-                            // list. A null DECIMALES is passed on as null to FormatearNumero and
+                            // When no unit matches the item's GAUNITIP_UNI1, the decimals are null.
+                            // A null DECIMALES is passed on as null to FormatearNumero and
                             // to ObtenerDatosAlmacenArticulo, which then falls back to 2 decimals.
-                            int? v_decimales = _LstUnidades.Where(p_cod => p_cod.COD == v_iArticulo.GAUNITIP_UNI1).First().DECIMALES;
+                            int? v_decimales = _LstUnidades.Where(p_cod => p_cod.COD == v_iArticulo.GAUNITIP_UNI1).FirstOrDefault()?.DECIMALES;
                             v_articulo.NumDecimales = v_decimales;
 
                             decimal? v_c_exist1 = null;
@@ -300,10 +298,8 @@ namespace Dalrazo.b2b.models
                             // wrapper.
                             GGPRERES v_ggpreres = new GGPRERES { SREFER = reapr.SREF };
                             v_articulo.SuREF = v_ggpreres;
-                            // Throws when no unit matches the item's GAUNITIP_UNI1, because
-                            // First() needs at least one match. The catch below then drops the
-                            // whole page and returns an empty list, not a partial one.
-                            int? v_decimales = _LstUnidades.Where(p_cod => p_cod.COD == reapr.GAUNITIP_UNI1).First().DECIMALES;
+                            // When no unit matches the item's GAUNITIP_UNI1, the decimals are null.
+                            int? v_decimales = _LstUnidades.Where(p_cod => p_cod.COD == reapr.GAUNITIP_UNI1).FirstOrDefault()?.DECIMALES;
                             v_articulo.NumDecimales = v_decimales;
 
                             decimal? v_c_exist1 = null;

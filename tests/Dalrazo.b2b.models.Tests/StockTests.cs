@@ -43,7 +43,7 @@ namespace Dalrazo.b2b.models.Tests {
 			var v_articulos = Almacen().getListaStock(Filtro()).Articulos;
 			Assert.Equal(new[] { "ST-CABLE", "ST-CAJA", "ST-PINT", "ST-TORN" }, v_articulos.Select(a => a.DatosArticulo.COD));
 
-			// A unit without decimals: the row's figures unrounded, the warehouse's ones with 2.
+			// A unit that is not in the unit table: the row's figures unrounded, the warehouse's ones with 2.
 			Articulo v_caja = v_articulos[1];
 			Assert.Null(v_caja.NumDecimales);
 			Assert.Equal(7.456m, v_caja.DatosAlmacen.C_EXIST1);
@@ -115,6 +115,8 @@ namespace Dalrazo.b2b.models.Tests {
 
 			var v_todos = new AFVMRoturaStock { codigoAlmacen = "A2", codArticulo = "ST-", histSN = "N" };
 			Assert.Equal(4L, Almacen().getTotalListaReaprovisiona(v_todos));
+			// ST-CAJA's unit is not in the unit table: it is listed, with no decimals.
+			Assert.Null(Almacen().getListaReaprovisiona(v_todos).Articulos.Single(a => a.DatosArticulo.COD == "ST-CAJA").NumDecimales);
 		}
 
 		[Fact]
