@@ -231,7 +231,7 @@ namespace Dalrazo.b2b.models
                         gDatos.TIPO_VC,
                         null, null, null, null, null, null, null, null, null,
                         articulo.COD,
-                        (decimal)1,
+                        cantidad ?? (decimal)1,
                         null, null, null, null,
                         articulo.GAUNITIP_UNI1,
                         null, null,
@@ -279,7 +279,7 @@ namespace Dalrazo.b2b.models
                             cliente.GATARIFTIP_DEF,
                             DateTime.Now,
                             articulo.COD,
-                            (decimal)1,
+                            cantidad ?? (decimal)1,
                             null, null, null, null, null,
                             "N", null);
                     });

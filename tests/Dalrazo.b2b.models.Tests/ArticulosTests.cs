@@ -80,6 +80,8 @@ namespace Dalrazo.b2b.models.Tests {
 			IDbConnection v_con = Articulos.Conexion();
 			var v_repo = new GAARTRepository(v_con, BaseDatos.Ventas);
 			Assert.Equal(10m, v_repo.damePorcentajeDescuento(Articulos.Cliente(v_con), Articulos.Articulo(v_con, "CABLE-02"), 1, 1.25m));
+			// From 50 units CABLE-02's discount is 15.
+			Assert.Equal(15m, v_repo.damePorcentajeDescuento(Articulos.Cliente(v_con), Articulos.Articulo(v_con, "CABLE-02"), 50, 1.25m));
 		}
 
 		[Fact]
@@ -87,6 +89,7 @@ namespace Dalrazo.b2b.models.Tests {
 			IDbConnection v_con = Articulos.Conexion();
 			var v_repo = new GAARTRepository(v_con, BaseDatos.Ventas);
 			Assert.Equal(5m, v_repo.damePorcentajeB2B(Articulos.Cliente(v_con), Articulos.Articulo(v_con, "TORN-01"), 1));
+			Assert.Equal(15m, v_repo.damePorcentajeB2B(Articulos.Cliente(v_con), Articulos.Articulo(v_con, "CABLE-02"), 50));
 		}
 
 		[Fact]
