@@ -156,17 +156,16 @@ namespace Dalrazo.b2b.models
 
                 // The usable quantity is the lot total capped by the warehouse total, e.g. lots 12
                 // and warehouse 8 gives 8, and lots 5 and warehouse 8 gives 5.
-                cantidadListanPosicion = cantidadAListanLotes;
+                cantidadListanPosicion = cantidadAListanLotes ?? 0;
 
                 // If cantidadArt is null the comparison is false and no cap is applied.
                 if (cantidadListanPosicion > cantidadArt) cantidadListanPosicion = cantidadArt; //Evita que si hay fantasma y hay mas de la cantidad en almacen no lo pille
                 // Negative totals become 0, so a requested 0 is still admitted; a null lot total
-                // is not caught here and stays null.
+                // has already been taken as 0 above.
                 if (cantidadListanPosicion <= 0) { cantidadListanPosicion = 0; }
 
                 valido = true;
-                // A null cantidadPedida or a null usable quantity makes this comparison false, so
-                // the line stays admitted.
+                // A null cantidadPedida makes this comparison false, so the line stays admitted.
                 if (cantidadListanPosicion < cantidadPedida) valido = false;
             }
             catch (Exception ex)
