@@ -88,7 +88,6 @@ namespace Dalrazo.b2b.models
             string cadena = "";
             string[] arrayTipos;
             char c = ',';
-            int y = 1;
             try
             {
                 cadena =  UtilidadesBd.Ejecutar(gConexion, new UtilidadesBd.Consulta<string>
@@ -109,15 +108,12 @@ namespace Dalrazo.b2b.models
                     {
                         if (!string.IsNullOrEmpty(s))
                         {
-                            // y counts every piece, empty ones too, so when the first piece is
-                            // empty the first kept value still gets a leading comma, e.g. ",A"
-                            // gives ",'A'".
-                            if (y != 1)
+                            // Only values after the first kept one get a leading comma, so empty
+                            // pieces add nothing, e.g. ",A" gives "'A'".
+                            if (cadena.Length > 0)
                                 cadena += ",";
                             cadena += "'" + s.Trim() + "'";
                         }
-
-                        y++;
                     }
                 }
             }
