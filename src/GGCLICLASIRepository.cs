@@ -60,15 +60,14 @@ namespace Dalrazo.b2b.models
                 // A null cod becomes an empty string here.
                 BCb2b.CGGCLICLASI clasicliente = new BCb2b.CGGCLICLASI(empgrupoCod, tipVC, cod.ToString(), ggclatipCod, "");
 
-                // Errors are logged and swallowed, so the caller cannot tell whether the change
-                // was saved.
+                // Errors are logged and then passed on to the caller.
                 clasicliente.GGCLICLASI_MODIFICAR(ggclasifCod, valor, "S", "N", "", "");
             }
             catch (Exception ex)
             {
                 Log.Error(ex, "[GGCLICLASIRepository.actualizaClasiCliente] empgrupoCod = {empgrupoCod} tipVC = {tipVC} cod = {cod} ggclatipCod = {ggclatipCod} ggclasifCod = {ggclasifCod} valor = {valor}",
                 new object[] { empgrupoCod, tipVC, cod, ggclatipCod, ggclasifCod, valor });
-
+                throw;
             }
 
         }
