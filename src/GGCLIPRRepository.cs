@@ -172,7 +172,7 @@ namespace Dalrazo.b2b.models
         {
             GGCLIPR resultado = new GGCLIPR();
 
-            int? codCliente = 0;
+            int? codCliente = null;
 
             try
             {
@@ -211,8 +211,8 @@ namespace Dalrazo.b2b.models
                     }
                 }
 
-                // codCliente starts at 0 and is never set to null, so when no row matches,
-                // getCliente is still called with 0.
+                // codCliente starts as null, so when no row matches, getCliente is not called
+                // and the empty default result is returned.
                 if (codCliente.HasValue)
                 {
                     resultado = getCliente(codCliente);
