@@ -13,11 +13,8 @@ namespace Dalrazo.b2b.models
     /// </summary>
     public class SPTRADDATOSRepository : ISPTRADDATOSRepository
     {
-        private IDbConnection gConexion = null;
-
         public SPTRADDATOSRepository()
         {
-            gConexion = ConexionBd.Conectar(ConfigurationManager.AppSettings["usuario"], ConfigurationManager.AppSettings["pass"], ConfigurationManager.AppSettings["bbdd"]);
         }
 
         /// <summary>
@@ -29,10 +26,13 @@ namespace Dalrazo.b2b.models
             string traduccion = "";
             try
             {
-                traduccion = UtilidadesBd.Ejecutar(gConexion, delegate (IDbTransaction p_tran)
+                using (IDbConnection conexion = ConexionBd.Conectar(ConfigurationManager.AppSettings["usuario"], ConfigurationManager.AppSettings["pass"], ConfigurationManager.AppSettings["bbdd"]))
                 {
-                    return Sptraddatos_pkg.DAME_TRADUC_CAMPO_B2B(p_tran, nomTabla, nomColumna, idiomasCod, buscarEnEntidad, columnPk1, columnPk2, columnPk3, columnPk4, columnPk5, columnPk6, columnPk7, columnPk8, columnPk9, columnPk10, opcion);
-                });
+                    traduccion = UtilidadesBd.Ejecutar(conexion, delegate (IDbTransaction p_tran)
+                    {
+                        return Sptraddatos_pkg.DAME_TRADUC_CAMPO_B2B(p_tran, nomTabla, nomColumna, idiomasCod, buscarEnEntidad, columnPk1, columnPk2, columnPk3, columnPk4, columnPk5, columnPk6, columnPk7, columnPk8, columnPk9, columnPk10, opcion);
+                    });
+                }
             }
             catch (Exception excepcion)
             {
