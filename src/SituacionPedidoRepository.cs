@@ -40,6 +40,7 @@ namespace Dalrazo.b2b.models
             int? numeroAlbaran = null;
 
             BRARETEC_ALBAGRUP albaranPadre = null;
+            datosSituacionPedido = null;
             bool ejecutar = UtilidadesBd.Ejecutar<bool>(gConexion, (transaccion) =>
             {
                 // A failed parent lookup is logged and yields null, so the note falls back to the
@@ -167,8 +168,7 @@ namespace Dalrazo.b2b.models
                 return true;
             });
  
-            // Null when no note was found. Note that the field can still hold the result of an
-            // earlier call on this instance.
+            // Null when no note was found.
             return datosSituacionPedido;
         }
 
@@ -224,7 +224,7 @@ namespace Dalrazo.b2b.models
             // "000000000".
             numExped = numExped.PadLeft(9, '0');
 
-            // This map uses "FRA", whereas asignarDatosIdioma expects "FR".
+            // This map uses "FRA", and asignarDatosIdioma accepts both "FR" and "FRA".
             switch (idioma)
             {
                 case "CAS":
@@ -376,8 +376,8 @@ namespace Dalrazo.b2b.models
             datosSituacionPedido.numExpedicion = long.Parse(auxNExped);
             datosSituacionPedido.onClick = auxNExped + '@' + String.Format("{0:yyyy}", situPedido.F_ALBARAN) + '@' + gIdiomaSession;
 
-            // getPaisProviPostal may return null, and componerURL reads its PAISES_COD without a
-            // check. Any exception from this is caught in the caller, which leaves the link fields
+            // getPaisProviPostal may return null, in which case componerURL leaves the link empty.
+            // Any exception from this is caught in the caller, which leaves the link fields
             // partly set.
             datosSituacionPedido.enlaceFirmaDHL = componerURL(transaccion, tipoAlbaran, numAlbaran, situPedido.N_EXPED, situPedido.F_ALBARAN, pais);
 
@@ -408,6 +408,7 @@ namespace Dalrazo.b2b.models
                     gPais = "ES";
                     break;
                 case "FR":
+                case "FRA":
                     gIdiomaSession = "fr";
                     gPais = "FR";
                     break;
@@ -551,7 +552,7 @@ namespace Dalrazo.b2b.models
             string urlEscrita = "";
 
             // Outside these countries the proof-of-delivery link stays empty.
-            if (esTerrestrePeninsula(datos.PAISES_COD))
+            if (datos != null && esTerrestrePeninsula(datos.PAISES_COD))
             {
                 delegacionDestino = getDelegacionDestino(transaccion, datos);
                 expEntrega = getExpedicionConfirEntrega(numeroExpedFirma);

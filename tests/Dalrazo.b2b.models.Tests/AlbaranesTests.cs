@@ -86,6 +86,7 @@ namespace Dalrazo.b2b.models.Tests {
 		[InlineData(203, "CAS", 777L, "https://www.dhl.com/en/express/tracking.html?AWB=777&brand=DHL")]
 		[InlineData(204, "CAS", 8888L, "https://activetracing.dhl.com/DatPublic/search.do?search=combined&amp;autoSearch=true&amp;l=en&amp;kr=8888")]
 		[InlineData(205, "FR", 4242L, "https://www.fedex.com/apps/fedextrack/?tracknumbers=4242&amp;cntry_code=FR")]
+		[InlineData(205, "FRA", 4242L, "https://www.fedex.com/apps/fedextrack/?tracknumbers=4242&amp;cntry_code=FR")]
 		[InlineData(206, "CAS", 5151L, "https://france.fedex.com/tesow/webapp?trans=tesow351&amp;ref1=5151&amp;client=FEDEX_CLIENT&amp;password=FEDEX_PASSWORD&amp;datecoll=20260305")]
 		[InlineData(207, "ALE", 6161L, "https://connect.gefco.net/psc-portal/anonymous.html?locale=de&amp;typeSearch=anonymousSearch#searchAnonymous;filterKey=refPrin;filterValue=6161;zipValue=20001")]
 		[InlineData(208, "CAS", 12345L, "http://www.gls-group.eu/276-I-PORTAL-WEB/content/GLS/ES01/ES/5004.htm?txtAction=71010&amp;un=GLS_USER&amp;pw=GLS_PASSWORD&amp;rf=&amp;crf=0000000012345&amp;lc=ES&amp;no=GLS_CLIENT")]
@@ -124,6 +125,10 @@ namespace Dalrazo.b2b.models.Tests {
 		[Fact]
 		public void getDatosSituacionPedido_AlbaranInexistenteNulo_TransportistaNoNumericoSinEnlace() {
 			Assert.Null(Situacion(999, "CAS"));
+			// Also on a repository that found a note before.
+			var v_repositorio = new SituacionPedidoRepository(DatosAlbaranes.Conexion(), BaseDatos.Ventas);
+			Assert.NotNull(v_repositorio.getDatosSituacionPedido("AV", 219, new DateTime(2026, 3, 5), 600, "CAS"));
+			Assert.Null(v_repositorio.getDatosSituacionPedido("AV", 999, new DateTime(2026, 3, 5), 600, "CAS"));
 
 			DatosSituacionPedido v_datos = Situacion(217, "CAS");
 			Assert.Equal("", v_datos.url);
