@@ -110,8 +110,8 @@ namespace Dalrazo.b2b.models
         }
 
         /// <summary>
-        /// Updates only the password and language; errors are logged and swallowed, so the caller
-        /// cannot tell whether the update succeeded. The password is left out of the log.
+        /// Updates only the password and language; errors are logged and then passed on to the
+        /// caller. The password is left out of the log.
         /// </summary>
         public void actualizarCredencialesUsuario(string usrnomCod, string usrnomPass, string idiomasCod)
         {
@@ -126,6 +126,7 @@ namespace Dalrazo.b2b.models
             catch (Exception ex)
             {
                 CTI.Utilities.Log.Log.Error(ex, "[USRNOMRepository.actualizarCredencialesUsuario] usrnomCod = {usrnomCod} idiomasCod = {idiomasCod}", usrnomCod, idiomasCod);
+                throw;
             }
         }
     }

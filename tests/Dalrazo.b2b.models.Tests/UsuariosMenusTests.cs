@@ -115,8 +115,8 @@ namespace Dalrazo.b2b.models.Tests {
 			Assert.Equal("ENG", v_carmen.USRNOM_IDIOMAS_COD);
 			Assert.Equal("US_CRED", v_carmen.USRNOM_COD);
 
-			// A failure is swallowed.
-			new USRNOMRepository(SinProcedimientos(), BaseDatos.Ventas).actualizarCredencialesUsuario("US_CRED", "OTRA", "ESP");
+			// A failure is passed on to the caller.
+			Assert.Throws<DalrazoException>(() => new USRNOMRepository(SinProcedimientos(), BaseDatos.Ventas).actualizarCredencialesUsuario("US_CRED", "OTRA", "ESP"));
 		}
 	}
 
