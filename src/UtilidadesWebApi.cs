@@ -42,9 +42,8 @@ namespace Dalrazo.b2b.models
             Func<string, T> p_conversorRespuesta = null)
         {
             ServicePointManager.ServerCertificateValidationCallback = (a, b, c, d) => d == SslPolicyErrors.None;
-            // El SSL3 debería ser superior al TLS, pero no funciona ponerlo así.
+            // Solo se admiten las versiones de TLS.
             ServicePointManager.SecurityProtocol =
-                SecurityProtocolType.Ssl3 |
                 SecurityProtocolType.Tls |
                 SecurityProtocolType.Tls11 |
                 SecurityProtocolType.Tls12;
@@ -131,9 +130,8 @@ namespace Dalrazo.b2b.models
             Func<string, T> p_conversorRespuesta = null)
         {
             ServicePointManager.ServerCertificateValidationCallback = (a, b, c, d) => d == SslPolicyErrors.None;
-            // El SSL3 debería ser superior al TLS, pero no funciona ponerlo así.
+            // Solo se admiten las versiones de TLS.
             ServicePointManager.SecurityProtocol =
-                SecurityProtocolType.Ssl3 |
                 SecurityProtocolType.Tls |
                 SecurityProtocolType.Tls11 |
                 SecurityProtocolType.Tls12;
