@@ -17,15 +17,16 @@ namespace Dalrazo.b2b.models
 
         private DatosAplicacion gDatos = null;
 
+        // Set by the parameterless constructor: each read then opens its own connection and closes it.
+        private bool gConexionPropia = false;
+
         /// <summary>
-        /// The parameterless constructor opens its own connection from the application settings and
-        /// sets only group and company, so other application data stays unset.
+        /// The parameterless constructor takes the connection from the application settings at each
+        /// read and sets only group and company, so other application data stays unset.
         /// </summary>
         public PARAMRepository()
         {
-            gConexion = ConexionBd.Conectar(ConfigurationManager.AppSettings["usuario"],
-            ConfigurationManager.AppSettings["pass"],
-            ConfigurationManager.AppSettings["bbdd"]);
+            gConexionPropia = true;
 
             DatosAplicacion datos = new DatosAplicacion
             {
@@ -52,7 +53,10 @@ namespace Dalrazo.b2b.models
 
             try
             {
-                v_valor = UtilidadesBd.Ejecutar(gConexion, (IDbTransaction p_tran) => DAME_PARAM_EMP(p_tran, gDatos.GRUPO, gDatos.EMPRESA, p_param));
+                using (IDbConnection conexion = gConexionPropia ? ConexionBd.Conectar(ConfigurationManager.AppSettings["usuario"], ConfigurationManager.AppSettings["pass"], ConfigurationManager.AppSettings["bbdd"]) : null)
+                {
+                    v_valor = UtilidadesBd.Ejecutar(conexion ?? gConexion, (IDbTransaction p_tran) => DAME_PARAM_EMP(p_tran, gDatos.GRUPO, gDatos.EMPRESA, p_param));
+                }
             }
             catch (Exception ex)
             {
