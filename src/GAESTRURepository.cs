@@ -72,7 +72,7 @@ namespace Dalrazo.b2b.models
                     foreach (var art in lista_estructura)
                     {
                         // Recoge los decimales para la unidad
-                        int? decimales = unidades.Where(p_cod => p_cod.COD == art.GAUNITIP_UNI1).First().DECIMALES;
+                        int? decimales = unidades.Where(p_cod => p_cod.COD == art.GAUNITIP_UNI1).FirstOrDefault()?.DECIMALES;
 
                         // Formatea C_EXIST1
                         decimal? c_exist = null;

@@ -24,9 +24,9 @@ namespace Dalrazo.b2b.models
 
         /// <summary>
         /// Returns a single article holding its special price scales. The article, its customer
-        /// description and its unit are read before the try block, so a failure there, including an
-        /// unknown unit in First, is thrown to the caller rather than logged. Errors in the scale
-        /// query leave the list empty or partial.
+        /// description and its unit are read before the try block, so a failure there is thrown to
+        /// the caller rather than logged; an unknown unit leaves the decimals null. Errors in the
+        /// scale query leave the list empty or partial.
         /// </summary>
         public Almacen getListaPreciosEsp(int? ggcliprCod, string gaartCod)
         {
@@ -40,7 +40,7 @@ namespace Dalrazo.b2b.models
             articulo.DatosArticulo = DatosArticulo;
             IGAUNITIPRepository gUNITIPRepository = new GAUNITIPRepository(gConexion, gDatos);
             List<GAUNITIP> unidades = gUNITIPRepository.getUnidades();
-            int? v_n_decim = unidades.Where(p_cod => p_cod.COD == DatosArticulo.GAUNITIP_UNI1).First().DECIMALES;
+            int? v_n_decim = unidades.Where(p_cod => p_cod.COD == DatosArticulo.GAUNITIP_UNI1).FirstOrDefault()?.DECIMALES;
             IMONEDASRepository mONEDASRepository = new MONEDASRepository(gConexion, gDatos);
 
             try

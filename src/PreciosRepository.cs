@@ -196,9 +196,8 @@ namespace Dalrazo.b2b.models
                             };
                             articulo.SuREF = SuRef;
 
-                            // First throws when the article's unit is not in the unit table, which
-                            // aborts the whole page through the catch below.
-                            int? v_n_decim = unidades.Where(p_cod => p_cod.COD == item.GAUNITIP_UNI1).First().DECIMALES;
+                            // When the article's unit is not in the unit table, the decimals are null.
+                            int? v_n_decim = unidades.Where(p_cod => p_cod.COD == item.GAUNITIP_UNI1).FirstOrDefault()?.DECIMALES;
 
                             articulo.NumDecimales = v_n_decim;
 

@@ -185,11 +185,13 @@ namespace Dalrazo.b2b.models.Tests {
 		}
 
 		[Fact]
-		public void D8_getListaTarifa_UnidadDesconocidaCortaLaPagina() {
-			// AUX holds PINT-03, RARO-99 (unit ZZ, not in the unit table) and TORN-01: the page stops at RARO-99.
+		public void D8_getListaTarifa_UnidadDesconocidaSinDecimales() {
+			// AUX holds PINT-03, RARO-99 (unit ZZ, not in the unit table) and TORN-01: RARO-99 has no decimals.
 			List<Articulo> v_lista = new PreciosRepository(Articulos.Conexion(), BaseDatos.Ventas).getListaTarifa(Filtro("AUX", 1, 10)).Articulos;
-			Assert.Equal(new[] { "PINT-03" }, v_lista.Select(a => a.DatosArticulo.COD));
+			Assert.Equal(new[] { "PINT-03", "RARO-99", "TORN-01" }, v_lista.Select(a => a.DatosArticulo.COD));
 			Assert.Equal(35.123m, v_lista[0].DatosAlmacen.C_EXIST1);
+			Assert.Null(v_lista[1].NumDecimales);
+			Assert.Equal(4m, v_lista[1].DatosAlmacen.C_EXIST1);
 		}
 
 		[Fact]
@@ -243,9 +245,10 @@ namespace Dalrazo.b2b.models.Tests {
 		}
 
 		[Fact]
-		public void D10_getListaPreciosEsp_UnidadDesconocidaLanza() {
-			var v_repo = new GGPRESCALRepository(Articulos.Conexion(), BaseDatos.Ventas);
-			Assert.Throws<InvalidOperationException>(() => v_repo.getListaPreciosEsp(4301, "RARO-99"));
+		public void D10_getListaPreciosEsp_UnidadDesconocida() {
+			Articulo v_art = new GGPRESCALRepository(Articulos.Conexion(), BaseDatos.Ventas).getListaPreciosEsp(4301, "RARO-99").Articulos.Single();
+			Assert.Equal("ZZ", v_art.DatosArticulo.GAUNITIP_UNI1);
+			Assert.Equal(1m, Assert.Single(v_art.ListaPrecios).DESDE);
 		}
 	}
 
@@ -288,11 +291,12 @@ namespace Dalrazo.b2b.models.Tests {
 		}
 
 		[Fact]
-		public void D12_getEstructura_ErrorDejaLaEstructuraLeidaHastaEl() {
+		public void D12_getEstructura_UnidadDesconocidaYError() {
 			// KIT-20's second component is in unit ZZ, which is not in the unit table.
 			Articulo v_art = new GAESTRURepository(Articulos.Conexion(), BaseDatos.Ventas).getEstructura(Filtro("KIT-20")).Articulos.Single();
 			Assert.Equal("KIT-20", v_art.DatosArticulo.COD);
-			Assert.Equal(new[] { "TORN-01" }, v_art.Estructura.Select(e => e.GAART_COD));
+			Assert.Equal(new[] { "TORN-01", "RARO-99" }, v_art.Estructura.Select(e => e.GAART_COD));
+			Assert.Equal(1m, v_art.Estructura[1].C_COMP1);
 			v_art = new GAESTRURepository(Articulos.SinProcedimientos(), BaseDatos.Ventas).getEstructura(Filtro("MESA-10")).Articulos.Single();
 			Assert.Equal("MESA-10", v_art.DatosArticulo.COD);
 			Assert.Empty(v_art.Estructura);
