@@ -5,7 +5,7 @@ using Dalrazo.B2B.ViewModels;
 using Xunit;
 
 namespace Dalrazo.b2b.models.Tests {
-	/// <summary>Sign-in (A1), its permitted roles (A11) and the password renewal rule (A10), on Datos/acceso.sql and the users of Datos/comun.sql.</summary>
+	/// <summary>Sign-in, its permitted roles and the password renewal rule, on Datos/acceso.sql and the users of Datos/comun.sql.</summary>
 	public class AccesoLoginTests {
 		private static LoginRepository Login() { return new LoginRepository(BaseDatos.Conexion("acceso.sql"), BaseDatos.Ventas, BaseDatos.Compras); }
 
@@ -134,7 +134,7 @@ namespace Dalrazo.b2b.models.Tests {
 		}
 	}
 
-	/// <summary>The access log: one attempt written (A8), listed and counted with filters and paging (A9).</summary>
+	/// <summary>The access log: one attempt written, listed and counted with filters and paging.</summary>
 	public class AccesoRegistroTests {
 		private static LoginRepository Login() { return new LoginRepository(BaseDatos.Conexion("acceso.sql"), BaseDatos.Ventas, BaseDatos.Compras); }
 
@@ -188,7 +188,7 @@ namespace Dalrazo.b2b.models.Tests {
 		}
 	}
 
-	/// <summary>The client/supplier behind a login (A3, A4, A5) and the agent/distributor credentials (A6, A7).</summary>
+	/// <summary>The client/supplier behind a login and the agent/distributor credentials.</summary>
 	public class AccesoCredencialesTests {
 		private static GGCLIPRRepository Clientes() { return new GGCLIPRRepository(BaseDatos.Conexion("acceso.sql"), BaseDatos.Ventas); }
 		private static GVAGENTERepository Agentes() { return new GVAGENTERepository(BaseDatos.Conexion("acceso.sql"), BaseDatos.Ventas); }

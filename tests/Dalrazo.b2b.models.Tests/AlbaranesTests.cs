@@ -34,7 +34,7 @@ namespace Dalrazo.b2b.models.Tests {
 		}
 	}
 
-	/// <summary>F1: an order header from the caller's parameter list.</summary>
+	/// <summary>An order header from the caller's parameter list.</summary>
 	public class PedidosTests {
 		[Fact]
 		public void GGPEDCAB_INSERTA_AnadeTipoYNumero_YDevuelveLaCabecera() {
@@ -62,7 +62,7 @@ namespace Dalrazo.b2b.models.Tests {
 		}
 	}
 
-	/// <summary>F2: tracking links of a delivery note, built from the Settings templates.</summary>
+	/// <summary>Tracking links of a delivery note, built from the Settings templates.</summary>
 	public class SituacionPedidoTests {
 		private static DatosSituacionPedido Situacion(int p_numero, string p_idioma) {
 			return new SituacionPedidoRepository(DatosAlbaranes.Conexion(), BaseDatos.Ventas)
@@ -137,7 +137,7 @@ namespace Dalrazo.b2b.models.Tests {
 		}
 	}
 
-	/// <summary>G1, G2: delivery-note headers, listed with filters and paging, and one by one.</summary>
+	/// <summary>Delivery-note headers, listed with filters and paging, and one by one.</summary>
 	public class GGALBCABTests {
 		private static GGALBCABRepository Repositorio() { return new GGALBCABRepository(DatosAlbaranes.Conexion(), BaseDatos.Ventas); }
 
@@ -202,7 +202,7 @@ namespace Dalrazo.b2b.models.Tests {
 		}
 	}
 
-	/// <summary>G3 to G14 reads: lines with weights, total, discounts, taxes, observations, types and documents.</summary>
+	/// <summary>Reads of a delivery note: lines with weights, total, discounts, taxes, observations, types and documents.</summary>
 	public class AlbaranDetalleTests {
 		private static IDbConnection Conexion() { return DatosAlbaranes.Conexion(); }
 
@@ -300,7 +300,7 @@ namespace Dalrazo.b2b.models.Tests {
 		}
 	}
 
-	/// <summary>G5, G6: creating and modifying a delivery note in one transaction.</summary>
+	/// <summary>Creating and modifying a delivery note in one transaction.</summary>
 	public class CrearAlbaranTests {
 		private static AlbaranRepository Repositorio() { return new AlbaranRepository(DatosAlbaranes.Conexion(), BaseDatos.Ventas); }
 

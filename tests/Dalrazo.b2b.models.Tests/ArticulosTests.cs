@@ -6,7 +6,7 @@ using Dalrazo.B2B.ViewModels;
 using Xunit;
 
 namespace Dalrazo.b2b.models.Tests {
-	/// <summary>Articles, prices and promotions (jobs D1-D19) on Datos/articulos.sql.</summary>
+	/// <summary>Articles, prices and promotions on Datos/articulos.sql.</summary>
 	static class Articulos {
 		public static IDbConnection Conexion() { return BaseDatos.Conexion("lisparam.sql", "articulos.sql"); }
 		// A database where none of these jobs' procedures is declared: every call takes its error path.
@@ -17,7 +17,7 @@ namespace Dalrazo.b2b.models.Tests {
 
 	public class GAARTRepositoryTests {
 		[Fact]
-		public void D1_getArticulo_LeeElArticuloDelGrupo() {
+		public void getArticulo_LeeElArticuloDelGrupo() {
 			GAART v_art = Articulos.Articulo(Articulos.Conexion(), "TORN-01");
 			Assert.Equal("TORN-01", v_art.COD);
 			Assert.Equal("Tornillo M6", v_art.DESCRIP);
@@ -30,7 +30,7 @@ namespace Dalrazo.b2b.models.Tests {
 		}
 
 		[Fact]
-		public void D1_getArticuloEnIdioma_ObjetoDeNegocio() {
+		public void getArticuloEnIdioma_ObjetoDeNegocio() {
 			var v_repo = new GAARTRepository(Articulos.Conexion(), BaseDatos.Ventas);
 			GAART v_art = v_repo.getArticulo("ART-D1", "CAS");
 			Assert.Equal("ART-D1", v_art.COD);
@@ -45,13 +45,13 @@ namespace Dalrazo.b2b.models.Tests {
 		}
 
 		[Fact]
-		public void D2_getDescripArtCliente_DescripcionDelCliente() {
+		public void getDescripArtCliente_DescripcionDelCliente() {
 			var v_repo = new GAARTRepository(Articulos.Conexion(), BaseDatos.Ventas);
 			Assert.Equal("Pintura plástica mate", v_repo.getDescripArtCliente(4301, "PINT-03"));
 		}
 
 		[Fact]
-		public void D3_damePrecio_EspecialOTarifa() {
+		public void damePrecio_EspecialOTarifa() {
 			IDbConnection v_con = Articulos.Conexion();
 			var v_repo = new GAARTRepository(v_con, BaseDatos.Ventas);
 			GGCLIPR v_cliente = Articulos.Cliente(v_con);
@@ -66,7 +66,7 @@ namespace Dalrazo.b2b.models.Tests {
 		}
 
 		[Fact]
-		public void D4_damePrecioEspecial_EscalaDeLaCantidad() {
+		public void damePrecioEspecial_EscalaDeLaCantidad() {
 			IDbConnection v_con = Articulos.Conexion();
 			var v_repo = new GAARTRepository(v_con, BaseDatos.Ventas);
 			GGCLIPR v_cliente = Articulos.Cliente(v_con);
@@ -76,7 +76,7 @@ namespace Dalrazo.b2b.models.Tests {
 		}
 
 		[Fact]
-		public void D5_damePorcentajeDescuento_DelCliente() {
+		public void damePorcentajeDescuento_DelCliente() {
 			IDbConnection v_con = Articulos.Conexion();
 			var v_repo = new GAARTRepository(v_con, BaseDatos.Ventas);
 			Assert.Equal(10m, v_repo.damePorcentajeDescuento(Articulos.Cliente(v_con), Articulos.Articulo(v_con, "CABLE-02"), 1, 1.25m));
@@ -85,7 +85,7 @@ namespace Dalrazo.b2b.models.Tests {
 		}
 
 		[Fact]
-		public void D6_damePorcentajeB2B_DelCliente() {
+		public void damePorcentajeB2B_DelCliente() {
 			IDbConnection v_con = Articulos.Conexion();
 			var v_repo = new GAARTRepository(v_con, BaseDatos.Ventas);
 			Assert.Equal(5m, v_repo.damePorcentajeB2B(Articulos.Cliente(v_con), Articulos.Articulo(v_con, "TORN-01"), 1));
@@ -115,7 +115,7 @@ namespace Dalrazo.b2b.models.Tests {
 		}
 
 		[Fact]
-		public void D7_getPrecios_PrecioYDescuento() {
+		public void getPrecios_PrecioYDescuento() {
 			IDbConnection v_con = Articulos.Conexion();
 			Precios v_p = new PreciosRepository(v_con, BaseDatos.Ventas).getPrecios(Articulos.Cliente(v_con), Articulos.Articulo(v_con, "CABLE-02"), 3);
 			Assert.Equal(4301, v_p.GgcliprCod);
@@ -128,7 +128,7 @@ namespace Dalrazo.b2b.models.Tests {
 		}
 
 		[Fact]
-		public void D7_getPrecios_CantidadNulaPrecioEspecialYSinPrecio() {
+		public void getPrecios_CantidadNulaPrecioEspecialYSinPrecio() {
 			IDbConnection v_con = Articulos.Conexion();
 			var v_repo = new PreciosRepository(v_con, BaseDatos.Ventas);
 			GGCLIPR v_cliente = Articulos.Cliente(v_con);
@@ -145,7 +145,7 @@ namespace Dalrazo.b2b.models.Tests {
 		}
 
 		[Fact]
-		public void D8_getListaTarifa_PaginaEnriquecidaYTotal() {
+		public void getListaTarifa_PaginaEnriquecidaYTotal() {
 			var v_repo = new PreciosRepository(Articulos.Conexion(), BaseDatos.Ventas);
 			List<Articulo> v_lista = v_repo.getListaTarifa(Filtro("CEN", 1, 2)).Articulos;
 			Assert.Equal(new[] { "CABLE-02", "MESA-10" }, v_lista.Select(a => a.DatosArticulo.COD));
@@ -185,7 +185,7 @@ namespace Dalrazo.b2b.models.Tests {
 		}
 
 		[Fact]
-		public void D8_getListaTarifa_UnidadDesconocidaSinDecimales() {
+		public void getListaTarifa_UnidadDesconocidaSinDecimales() {
 			// AUX holds PINT-03, RARO-99 (unit ZZ, not in the unit table) and TORN-01: RARO-99 has no decimals.
 			List<Articulo> v_lista = new PreciosRepository(Articulos.Conexion(), BaseDatos.Ventas).getListaTarifa(Filtro("AUX", 1, 10)).Articulos;
 			Assert.Equal(new[] { "PINT-03", "RARO-99", "TORN-01" }, v_lista.Select(a => a.DatosArticulo.COD));
@@ -195,14 +195,14 @@ namespace Dalrazo.b2b.models.Tests {
 		}
 
 		[Fact]
-		public void D8_ErrorDeLaBase_ListaVaciaYTotalNulo() {
+		public void ErrorDeLaBase_ListaVaciaYTotalNulo() {
 			var v_repo = new PreciosRepository(Articulos.SinProcedimientos(), BaseDatos.Ventas);
 			Assert.Empty(v_repo.getListaTarifa(Filtro("CEN", 1, 2)).Articulos);
 			Assert.Null(v_repo.getTotalListaTarifa(Filtro("CEN", 1, 2)));
 		}
 
 		[Fact]
-		public void D9_getPreciosTarifa_SoloLasTarifasConPrecio() {
+		public void getPreciosTarifa_SoloLasTarifasConPrecio() {
 			IDbConnection v_con = Articulos.Conexion();
 			List<GATARIFA> v_lista = new PreciosRepository(v_con, BaseDatos.Ventas).getPreciosTarifa(Articulos.Articulo(v_con, "CABLE-02"), "T1,T2,T3");
 			Assert.Equal(new[] { "T1", "T2" }, v_lista.Select(t => t.GATARIFTIP_COD));
@@ -215,7 +215,7 @@ namespace Dalrazo.b2b.models.Tests {
 		}
 
 		[Fact]
-		public void D9_getPreciosTarifa_VaciaSinDatosYNulaConError() {
+		public void getPreciosTarifa_VaciaSinDatosYNulaConError() {
 			var v_art = new GAART { COD = "CABLE-02" };
 			Assert.Empty(new PreciosRepository(Articulos.Conexion(), BaseDatos.Ventas).getPreciosTarifa(v_art, ""));
 			Assert.Empty(new PreciosRepository(Articulos.Conexion(), BaseDatos.Ventas).getPreciosTarifa(new GAART(), "T1"));
@@ -225,7 +225,7 @@ namespace Dalrazo.b2b.models.Tests {
 
 	public class GGPRESCALRepositoryTests {
 		[Fact]
-		public void D10_getListaPreciosEsp_EscalasRedondeadas() {
+		public void getListaPreciosEsp_EscalasRedondeadas() {
 			Articulo v_art = new GGPRESCALRepository(Articulos.Conexion(), BaseDatos.Ventas).getListaPreciosEsp(4301, "PINT-03").Articulos.Single();
 			Assert.Equal("PINT-03", v_art.DatosArticulo.COD);
 			Assert.Equal("KG", v_art.DatosArticulo.GAUNITIP_UNI1);
@@ -245,7 +245,7 @@ namespace Dalrazo.b2b.models.Tests {
 		}
 
 		[Fact]
-		public void D10_getListaPreciosEsp_UnidadDesconocida() {
+		public void getListaPreciosEsp_UnidadDesconocida() {
 			Articulo v_art = new GGPRESCALRepository(Articulos.Conexion(), BaseDatos.Ventas).getListaPreciosEsp(4301, "RARO-99").Articulos.Single();
 			Assert.Equal("ZZ", v_art.DatosArticulo.GAUNITIP_UNI1);
 			Assert.Equal(1m, Assert.Single(v_art.ListaPrecios).DESDE);
@@ -254,7 +254,7 @@ namespace Dalrazo.b2b.models.Tests {
 
 	public class GAARTGRAFRepositoryTests {
 		[Fact]
-		public void D11_getDocumentosArticulo_DelGrupo() {
+		public void getDocumentosArticulo_DelGrupo() {
 			List<GAARTGRAF> v_docs = new GAARTGRAFRepository(Articulos.Conexion(), BaseDatos.Ventas).getDocumentosArticulo("MESA-10");
 			Assert.Equal(new[] { "FICHA", "PLANO1" }, v_docs.Select(d => d.COD_DESCR));
 			Assert.Equal("mesa-10.pdf", v_docs[1].GRAFICO);
@@ -272,7 +272,7 @@ namespace Dalrazo.b2b.models.Tests {
 		}
 
 		[Fact]
-		public void D12_getEstructura_RedondeaALosDecimalesDeLaUnidad() {
+		public void getEstructura_RedondeaALosDecimalesDeLaUnidad() {
 			Articulo v_art = new GAESTRURepository(Articulos.Conexion(), BaseDatos.Ventas).getEstructura(Filtro("MESA-10")).Articulos.Single();
 			Assert.Equal("MESA-10", v_art.DatosArticulo.COD);
 			Assert.Equal("PK", v_art.DatosArticulo.EMPGRUPO_COD);
@@ -291,7 +291,7 @@ namespace Dalrazo.b2b.models.Tests {
 		}
 
 		[Fact]
-		public void D12_getEstructura_UnidadDesconocidaYError() {
+		public void getEstructura_UnidadDesconocidaYError() {
 			// KIT-20's second component is in unit ZZ, which is not in the unit table.
 			Articulo v_art = new GAESTRURepository(Articulos.Conexion(), BaseDatos.Ventas).getEstructura(Filtro("KIT-20")).Articulos.Single();
 			Assert.Equal("KIT-20", v_art.DatosArticulo.COD);
@@ -305,7 +305,7 @@ namespace Dalrazo.b2b.models.Tests {
 
 	public class GAUNITIPRepositoryTests {
 		[Fact]
-		public void D13_getUnidades_ConSusDecimales() {
+		public void getUnidades_ConSusDecimales() {
 			List<GAUNITIP> v_unidades = new GAUNITIPRepository(Articulos.Conexion(), BaseDatos.Ventas).getUnidades();
 			Assert.Equal(new[] { "KG 3", "M 2", "UD 0" }, v_unidades.Select(u => u.COD + " " + u.DECIMALES));
 			Assert.Null(new GAUNITIPRepository(Articulos.SinProcedimientos(), BaseDatos.Ventas).getUnidades());
@@ -329,7 +329,7 @@ namespace Dalrazo.b2b.models.Tests {
 		}
 
 		[Fact]
-		public void D14_DameDatosPromocion_CabeceraYLineas() {
+		public void DameDatosPromocion_CabeceraYLineas() {
 			Promocion v_p = Repositorio().DameDatosPromocion("PK", "01", "V", 1);
 			Assert.Equal(1, v_p.Cabecera.N_PROMOCION);
 			Assert.Equal("Oferta zona norte", v_p.Cabecera.TITULO);
@@ -342,7 +342,7 @@ namespace Dalrazo.b2b.models.Tests {
 		}
 
 		[Fact]
-		public void D15_PromocionesActivas_TodasYLasDelCliente() {
+		public void PromocionesActivas_TodasYLasDelCliente() {
 			Assert.Equal(new int?[] { 1, 2, 3, 4 }, Repositorio().DamePromocionesActivas("PK", "01", "V").Select(p => p.Cabecera.N_PROMOCION));
 			List<Promocion> v_cliente = Repositorio().DamePromocionesCliente("PK", "01", "V", 4301);
 			Assert.Equal(new int?[] { 1, 4 }, v_cliente.Select(p => p.Cabecera.N_PROMOCION));
@@ -351,7 +351,7 @@ namespace Dalrazo.b2b.models.Tests {
 		}
 
 		[Fact]
-		public void D16_DamePromociones_PorTituloYFechas() {
+		public void DamePromociones_PorTituloYFechas() {
 			List<Promocion> v_lista = Repositorio().DamePromociones("PK", "01", "V", "verano", new DateTime(2020, 1, 1), new DateTime(2020, 12, 31));
 			Assert.Equal("Oferta de verano pasada", v_lista.Single().Cabecera.TITULO);
 			Assert.Equal(new DateTime(2020, 8, 31), v_lista[0].Cabecera.F_FIN);
@@ -368,7 +368,7 @@ namespace Dalrazo.b2b.models.Tests {
 		}
 
 		[Fact]
-		public void D17_CrearPromocion_LineasBajoElNumeroNuevo() {
+		public void CrearPromocion_LineasBajoElNumeroNuevo() {
 			Repositorio().CrearPromocion(Nueva(null, "Campaña creada D17", Linea(999, 1, "A", "ZONA", "NORTE"), Linea(999, 2, "E", "CANAL", "MAYORISTA")));
 			Promocion v_creada = Repositorio().DamePromociones("PK", "01", "V", "Campaña creada D17", null, null).Single();
 			int? v_numero = v_creada.Cabecera.N_PROMOCION;
@@ -381,7 +381,7 @@ namespace Dalrazo.b2b.models.Tests {
 		}
 
 		[Fact]
-		public void D17_CrearPromocion_LineaRechazadaDeshaceLaCabecera() {
+		public void CrearPromocion_LineaRechazadaDeshaceLaCabecera() {
 			var v_error = Assert.Throws<DalrazoException>(() => Repositorio().CrearPromocion(
 				Nueva(null, "Campaña rechazada D17", Linea(null, 1, "A", "ZONA", "NORTE"), Linea(null, 2, "X", "ZONA", "SUR"))));
 			Assert.Equal("Opción de línea no válida: X", v_error.Message);
@@ -389,7 +389,7 @@ namespace Dalrazo.b2b.models.Tests {
 		}
 
 		[Fact]
-		public void D18_ModificarPromocion_CabeceraYLineas() {
+		public void ModificarPromocion_CabeceraYLineas() {
 			Repositorio().ModificarPromocion(Nueva(6, "Promoción modificada D18", Linea(6, 1, "E", "CANAL", "MAYORISTA"), Linea(6, 2, "A", "ZONA", "SUR")));
 			Promocion v_p = Repositorio().DameDatosPromocion("PK", "01", "V", 6);
 			Assert.Equal("Promoción modificada D18", v_p.Cabecera.TITULO);
@@ -400,7 +400,7 @@ namespace Dalrazo.b2b.models.Tests {
 		}
 
 		[Fact]
-		public void D18_ModificarPromocion_MensajesDeLaBase() {
+		public void ModificarPromocion_MensajesDeLaBase() {
 			Exception v_error = Assert.Throws<Exception>(() => Repositorio().ModificarPromocion(Nueva(8, "Cambio rechazado D18", Linea(8, 1, "X", "ZONA", "SUR"))));
 			Assert.Equal("Opción de línea no válida: X", v_error.Message);
 			Promocion v_p = Repositorio().DameDatosPromocion("PK", "01", "V", 8);
@@ -410,7 +410,7 @@ namespace Dalrazo.b2b.models.Tests {
 		}
 
 		[Fact]
-		public void D19_Eliminar_BorraLaPromocion() {
+		public void Eliminar_BorraLaPromocion() {
 			Repositorio().Eliminar(Nueva(7, null));
 			Promocion v_p = Repositorio().DameDatosPromocion("PK", "01", "V", 7);
 			Assert.Null(v_p.Cabecera.TITULO);

@@ -6,7 +6,7 @@ using Dalrazo.b2b.models.repositorio;
 using Xunit;
 
 namespace Dalrazo.b2b.models.Tests {
-	/// <summary>Connections of the client jobs (C1–C25): Datos/clientes.sql after the parameter lists, and a database without their packages.</summary>
+	/// <summary>Connections of the client tests: Datos/clientes.sql after the parameter lists, and a database without their packages.</summary>
 	static class ClientesDatos {
 		public static IDbConnection Conexion() { return BaseDatos.Conexion("lisparam.sql", "clientes.sql"); }
 		// Parameter lists but none of the area's procedures: every call to them fails as in Oracle (PLS-00201).
@@ -35,7 +35,7 @@ namespace Dalrazo.b2b.models.Tests {
 		}
 	}
 
-	/// <summary>C1–C4: GGCLIPRRepository (client data, full record with risk, agent, proforma alert).</summary>
+	/// <summary>GGCLIPRRepository (client data, full record with risk, agent, proforma alert).</summary>
 	public class ClientesGGCLIPRTests {
 		private static GGCLIPRRepository Repositorio(IDbConnection p_conexion) { return new GGCLIPRRepository(p_conexion, BaseDatos.Ventas); }
 
@@ -113,7 +113,7 @@ namespace Dalrazo.b2b.models.Tests {
 		}
 	}
 
-	/// <summary>C5: NuevoClienteRepository.CrearCliente in the caller's transaction, through a parameter list.</summary>
+	/// <summary>NuevoClienteRepository.CrearCliente in the caller's transaction, through a parameter list.</summary>
 	public class ClientesNuevoClienteTests {
 		private static CrearCliente<NuevoCliente> Cliente(decimal? p_cod, string p_rsocial) {
 			return new CrearCliente<NuevoCliente> { MODELO = new NuevoCliente {
@@ -178,7 +178,7 @@ namespace Dalrazo.b2b.models.Tests {
 		}
 	}
 
-	/// <summary>C6–C7: a company (business object) and the portal company's own razón social.</summary>
+	/// <summary>A company (business object) and the portal company's own razón social.</summary>
 	public class ClientesRsocialTests {
 		[Fact]
 		public void GetRsocial() {
@@ -210,7 +210,7 @@ namespace Dalrazo.b2b.models.Tests {
 		}
 	}
 
-	/// <summary>C8–C13: contacts of clients and agents, one contact, creating and changing contacts, contact types.</summary>
+	/// <summary>Contacts of clients and agents, one contact, creating and changing contacts, contact types.</summary>
 	public class ClientesContactosTests {
 		private static RSOCCONTACRepository Repositorio(IDbConnection p_conexion) { return new RSOCCONTACRepository(p_conexion, BaseDatos.Ventas); }
 
@@ -350,7 +350,7 @@ namespace Dalrazo.b2b.models.Tests {
 		}
 	}
 
-	/// <summary>C14–C16: client classifications (business object) and client documents.</summary>
+	/// <summary>Client classifications (business object) and client documents.</summary>
 	public class ClientesClasificacionTests {
 		private static GGCLICLASIRepository Repositorio() { return new GGCLICLASIRepository(ClientesDatos.Conexion(), BaseDatos.Ventas); }
 
@@ -402,7 +402,7 @@ namespace Dalrazo.b2b.models.Tests {
 		}
 	}
 
-	/// <summary>C17–C21: delivery addresses of delivery notes and invoices, a company's addresses and bank account.</summary>
+	/// <summary>Delivery addresses of delivery notes and invoices, a company's addresses and bank account.</summary>
 	public class ClientesDireccionesTests {
 		private static RSOCDIRRepository Repositorio(IDbConnection p_conexion) { return new RSOCDIRRepository(p_conexion, BaseDatos.Ventas); }
 
@@ -491,7 +491,7 @@ namespace Dalrazo.b2b.models.Tests {
 		}
 	}
 
-	/// <summary>C22–C25: agents (business object, full record, a supplier's agents, the supplier of an agent).</summary>
+	/// <summary>Agents (business object, full record, a supplier's agents, the supplier of an agent).</summary>
 	public class ClientesAgentesTests {
 		private static GVAGENTERepository Repositorio(IDbConnection p_conexion) { return new GVAGENTERepository(p_conexion, BaseDatos.Compras); }
 

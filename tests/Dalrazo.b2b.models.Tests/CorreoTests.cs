@@ -14,7 +14,7 @@ using System.Threading;
 using Xunit;
 
 namespace Dalrazo.b2b.models.Tests {
-	/// <summary>Follow-up messages of a delivery note or an invoice (L1, L2), one message (L3) and its documents (L4), on Datos/correo.sql.</summary>
+	/// <summary>Follow-up messages of a delivery note or an invoice, one message and its documents, on Datos/correo.sql.</summary>
 	public class CorreoSeguimientoTests {
 		private static USRMAILRepository Repositorio() { return new USRMAILRepository(BaseDatos.Conexion("correo.sql", "lisparam.sql"), BaseDatos.Ventas); }
 
@@ -89,7 +89,7 @@ namespace Dalrazo.b2b.models.Tests {
 		}
 	}
 
-	/// <summary>The sales agenda: selector lists (L5), a user's events (L6), create (L7), edit (L8) and delete (L9) with their calendar mails.</summary>
+	/// <summary>The sales agenda: selector lists, a user's events, create, edit and delete with their calendar mails.</summary>
 	public class CorreoAgendaTests {
 		private static USRMAILRepository Repositorio() { return new USRMAILRepository(BaseDatos.Conexion("correo.sql", "lisparam.sql"), BaseDatos.Ventas); }
 
@@ -253,7 +253,7 @@ namespace Dalrazo.b2b.models.Tests {
 		}
 	}
 
-	/// <summary>Calendar invitations sent for a message the caller builds (L10).</summary>
+	/// <summary>Calendar invitations sent for a message the caller builds.</summary>
 	public class CorreoInvitacionTests {
 		private static USRMAILRepository Repositorio() { return new USRMAILRepository(BaseDatos.Conexion("correo.sql", "lisparam.sql"), BaseDatos.Ventas); }
 

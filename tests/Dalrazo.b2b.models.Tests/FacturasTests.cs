@@ -12,7 +12,7 @@ namespace Dalrazo.b2b.models.Tests {
 		public static IDbConnection Conexion() { return BaseDatos.Conexion("lisparam.sql", "facturas.sql"); }
 	}
 
-	/// <summary>H1: a client's invoices, one page, their count and their amount total.</summary>
+	/// <summary>A client's invoices, one page, their count and their amount total.</summary>
 	public class FacturasListaTests {
 		private static FACTURASRepository Repositorio() { return new FACTURASRepository(DatosFacturas.Conexion(), BaseDatos.Ventas); }
 
@@ -68,7 +68,7 @@ namespace Dalrazo.b2b.models.Tests {
 		}
 	}
 
-	/// <summary>H2-H5: one invoice's header, lines, discounts and taxes.</summary>
+	/// <summary>One invoice's header, lines, discounts and taxes.</summary>
 	public class FacturaDetalleTests {
 		[Fact]
 		public void verFactura_CabeceraTraducidaYCliente() {
@@ -127,7 +127,7 @@ namespace Dalrazo.b2b.models.Tests {
 		}
 	}
 
-	/// <summary>H6, H7: an invoice's documents (types allowed by a parameter, paged), attaching one in two steps, deleting one.</summary>
+	/// <summary>An invoice's documents (types allowed by a parameter, paged), attaching one in two steps, deleting one.</summary>
 	public class FacturaDocumentosTests {
 		private static FACTUGRAFRepository Repositorio() { return new FACTUGRAFRepository(DatosFacturas.Conexion(), BaseDatos.Ventas); }
 		private static BusquedaFACTUGRAF Busqueda(int p_factura, int? p_inicio = null, int? p_final = null, string p_tipo = null) {
@@ -197,7 +197,7 @@ namespace Dalrazo.b2b.models.Tests {
 		}
 	}
 
-	/// <summary>I1, I2: the 347 report of a razón social (period option → dates, read as day/month by a Spanish caller).</summary>
+	/// <summary>The 347 report of a razón social (period option → dates, read as day/month by a Spanish caller).</summary>
 	public class Informe347Tests {
 		private static T EnEspanol<T>(Func<T> p_funcion) {
 			CultureInfo v_cultura = Thread.CurrentThread.CurrentCulture;

@@ -5,7 +5,7 @@ using Dalrazo.B2B.ViewModels;
 using Xunit;
 
 namespace Dalrazo.b2b.models.Tests {
-	/// <summary>Stock (E1) and replenishment (E2) lists with their counts, on Datos/stock.sql.</summary>
+	/// <summary>Stock and replenishment lists with their counts, on Datos/stock.sql.</summary>
 	public class StockListasTests {
 		private static GAALMRepository Almacen() { return new GAALMRepository(BaseDatos.Conexion("lisparam.sql", "stock.sql"), BaseDatos.Ventas); }
 		private static AFVMStock Filtro() { return new AFVMStock { codigoAlmacen = "A1", codArticulo = "ST-", histSN = "N", tarifas = "T1,T2" }; }
@@ -131,7 +131,7 @@ namespace Dalrazo.b2b.models.Tests {
 		}
 	}
 
-	/// <summary>An article's figures in one warehouse (E4) and its minimum/reorder quantities saved (E3).</summary>
+	/// <summary>An article's figures in one warehouse and its minimum/reorder quantities saved.</summary>
 	public class StockAlmacenArticuloTests {
 		private static GAALMRepository Almacen() { return new GAALMRepository(BaseDatos.Conexion("lisparam.sql", "stock.sql"), BaseDatos.Ventas); }
 		private static GAALMRepository SinProcedimientos() { return new GAALMRepository(BaseDatos.Conexion("lisparam.sql"), BaseDatos.Ventas); }
@@ -183,7 +183,7 @@ namespace Dalrazo.b2b.models.Tests {
 		}
 	}
 
-	/// <summary>Warehouses of a client (E5), lots and their quantities (E6-E8) and the can-it-be-served check (E9).</summary>
+	/// <summary>Warehouses of a client, lots and their quantities and the can-it-be-served check.</summary>
 	public class StockLotesTests {
 		private static IDbConnection Conexion() { return BaseDatos.Conexion("lisparam.sql", "stock.sql"); }
 		private static GALOTESRepository Lotes() { return new GALOTESRepository(Conexion(), BaseDatos.Ventas); }
@@ -273,7 +273,7 @@ namespace Dalrazo.b2b.models.Tests {
 		}
 	}
 
-	/// <summary>Stock movements: the one a delivery-note line made (E10) and the filtered, paged list with its count (E11).</summary>
+	/// <summary>Stock movements: the one a delivery-note line made and the filtered, paged list with its count.</summary>
 	public class StockMovimientosTests {
 		private static GAMOVIRepository Movimientos() { return new GAMOVIRepository(BaseDatos.Conexion("lisparam.sql", "stock.sql"), BaseDatos.Ventas); }
 		private static GAMOVIRepository SinProcedimientos() { return new GAMOVIRepository(BaseDatos.Conexion("lisparam.sql"), BaseDatos.Ventas); }

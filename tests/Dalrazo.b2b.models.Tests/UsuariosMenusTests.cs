@@ -5,7 +5,7 @@ using Dalrazo.B2B.ViewModels;
 using Xunit;
 
 namespace Dalrazo.b2b.models.Tests {
-	/// <summary>The users maintenance of LoginRepository (B1-B4) and USRNOMRepository's roles and credentials (B5, B6), on Datos/usuarios.sql.</summary>
+	/// <summary>The users maintenance of LoginRepository and USRNOMRepository's roles and credentials, on Datos/usuarios.sql.</summary>
 	public class UsuariosMantenimientoTests {
 		private static LoginRepository Login() { return new LoginRepository(BaseDatos.Conexion("usuarios.sql"), BaseDatos.Ventas, BaseDatos.Compras); }
 		private static USRNOMRepository Usuarios() { return new USRNOMRepository(BaseDatos.Conexion("usuarios.sql"), BaseDatos.Ventas); }
@@ -120,7 +120,7 @@ namespace Dalrazo.b2b.models.Tests {
 		}
 	}
 
-	/// <summary>Menu visibility (B7) and the menu items, settings and translations of MenuRepository (B10-B17).</summary>
+	/// <summary>Menu visibility and the menu items, settings and translations of MenuRepository.</summary>
 	public class UsuariosMenusTests {
 		private static MenuRepository Menus() { return new MenuRepository(BaseDatos.Conexion("usuarios.sql")); }
 		private static MenuRepository SinProcedimientos() { return new MenuRepository(BaseDatos.Conexion("lisparam.sql")); }
@@ -232,7 +232,7 @@ namespace Dalrazo.b2b.models.Tests {
 		}
 	}
 
-	/// <summary>The role rules of RolUtil: short code (B18) and client-filter scope (B19).</summary>
+	/// <summary>The role rules of RolUtil: short code and client-filter scope.</summary>
 	public class UsuariosRolUtilTests {
 		[Theory]
 		[InlineData("CLIENTE_B2B", "CL", "C")]

@@ -1,4 +1,4 @@
--- Sign-in and the access log (AccesoTests, jobs A1-A11): tables, rows and procedure bodies.
+-- Sign-in and the access log (AccesoTests): tables, rows and procedure bodies.
 -- The business objects (USRNOM, RSOCIAL, GVAGENTE, GGCLICLASI of BCb2b) read their rows from comun.sql.
 CREATE TABLE PROCEDIMIENTOS (NOMBRE TEXT PRIMARY KEY, SENTENCIA TEXT NOT NULL);
 

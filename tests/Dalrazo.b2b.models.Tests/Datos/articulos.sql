@@ -1,4 +1,4 @@
--- Articles, prices and promotions (jobs D1-D19): tables named as the models and wrappers name them,
+-- Articles, prices and promotions: tables named as the models and wrappers name them,
 -- and the bodies of the procedures these jobs call (PROCEDIMIENTOS). Compose after lisparam.sql.
 CREATE TABLE GAUNITIP (COD TEXT PRIMARY KEY, DECIMALES INTEGER);
 INSERT INTO GAUNITIP VALUES ('UD', 0), ('M', 2), ('KG', 3);

@@ -1,4 +1,4 @@
--- Follow-up messages and the sales agenda (CorreoTests, jobs L1-L10): tables, rows and procedure bodies.
+-- Follow-up messages and the sales agenda (CorreoTests): tables, rows and procedure bodies.
 -- Join lisparam.sql after it: BaseDatos.Conexion("correo.sql", "lisparam.sql").
 CREATE TABLE PROCEDIMIENTOS (NOMBRE TEXT PRIMARY KEY, SENTENCIA TEXT NOT NULL);
 

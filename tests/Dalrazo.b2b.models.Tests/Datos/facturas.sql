@@ -1,4 +1,4 @@
--- Invoices and the 347 report (FacturasTests, jobs H1-H7, I1, I2): tables, rows and procedure bodies.
+-- Invoices and the 347 report (FacturasTests): tables, rows and procedure bodies.
 -- Composed after lisparam.sql (LISPARAM: ID, NOMBRE, NUM, CAR, FEC). The VAT book of every invoice is V.
 CREATE TABLE IF NOT EXISTS PROCEDIMIENTOS (NOMBRE TEXT PRIMARY KEY, SENTENCIA TEXT NOT NULL);
 
@@ -102,7 +102,7 @@ INSERT INTO PROCEDIMIENTOS VALUES ('CS_B2B_GGCLIPR_PKG.DAME_CLIENTE',
 IDIOMAS_COD AS p_idiomascod, F_ALTA AS p_falta, F_BAJA AS p_fbaja, GATARIFTIP_DEF AS p_gatariftipdef, MONEDAS_COD AS p_monedascod
 FROM GGCLIPR WHERE EMPGRUPO_COD = :p_empgrupo_cod AND TIP_VC = :p_tip_vc AND COD = :p_ggclipr_cod');
 
--- H1: the invoice list (one page), its count and its sum share the filters. P_FACTUTIPOCOD_EX is a quoted list ('FR','FX')
+-- The invoice list (one page), its count and its sum share the filters. P_FACTUTIPOCOD_EX is a quoted list ('FR','FX')
 -- of excluded series; P_VENCIDA = S keeps the unpaid ones whose due date has passed.
 INSERT INTO PROCEDIMIENTOS VALUES ('CS_B2B_FAC_PKG.LISTA_FACTURAS',
 'WITH P AS (SELECT MAX(CASE NOMBRE WHEN ''P_EMP_EMPGRUPO_COD'' THEN CAR END) G, MAX(CASE NOMBRE WHEN ''P_EMP_COD'' THEN CAR END) E,
@@ -129,7 +129,7 @@ INSERT INTO PROCEDIMIENTOS VALUES ('CS_B2B_FAC_PKG.CONTAR_FACTURAS',
  AND (:p_vencida <> ''S'' OR (F.F_VCTO < datetime(''now'') AND F.HISTOR_SN = ''N''))');
 INSERT INTO PROCEDIMIENTOS SELECT 'CS_B2B_FAC_PKG.SUMAR_TOTAL', replace(SENTENCIA, 'COUNT(*)', 'SUM(F.I_MONEXT)') FROM PROCEDIMIENTOS WHERE NOMBRE = 'CS_B2B_FAC_PKG.CONTAR_FACTURAS';
 
--- H2-H5: one invoice, its lines, discounts and taxes (descriptions in the list's language, else their own).
+-- One invoice, its lines, discounts and taxes (descriptions in the list's language, else their own).
 INSERT INTO PROCEDIMIENTOS VALUES ('CS_B2B_FAC_PKG.DAME_FACTURA',
 'WITH P AS (SELECT MAX(CASE NOMBRE WHEN ''P_EMP_EMPGRUPO_COD'' THEN CAR END) G, MAX(CASE NOMBRE WHEN ''P_EMP_COD'' THEN CAR END) E, MAX(CASE NOMBRE WHEN ''P_CFIVALIBRO_COD'' THEN CAR END) L,
  MAX(CASE NOMBRE WHEN ''P_FACTUTIPO_COD'' THEN CAR END) TIPO, MAX(CASE NOMBRE WHEN ''P_N_FACTURA'' THEN NUM END) NUM FROM LISPARAM WHERE ID = :n1)
@@ -156,7 +156,7 @@ FROM CFIVALIN I JOIN P ON I.EMP_EMPGRUPO_COD = P.G AND I.EMP_COD = P.E AND I.CFI
 LEFT JOIN CFIVATIMPU C ON C.COD = I.CFIVATIMPU_COD LEFT JOIN TRADUC T ON T.NOMTABLA = ''CFIVATIMPU'' AND T.NOMCOLUMNA = ''DESCRIP'' AND T.IDIOMAS_COD = P.IDI AND T.PK1 = I.CFIVATIMPU_COD
 ORDER BY I.PJ_IVA DESC');
 
--- H6: documents of an invoice; P_SPGRAFTIP is a quoted list of the allowed graphic types, P_SPGRAFTIP_COD one type.
+-- Documents of an invoice; P_SPGRAFTIP is a quoted list of the allowed graphic types, P_SPGRAFTIP_COD one type.
 INSERT INTO PROCEDIMIENTOS VALUES ('CS_B2B_FAC_PKG.LISTA_FACTUGRAF',
 'WITH P AS (SELECT MAX(CASE NOMBRE WHEN ''P_EMP_EMPGRUPO_COD'' THEN CAR END) G, MAX(CASE NOMBRE WHEN ''P_EMP_COD'' THEN CAR END) E, MAX(CASE NOMBRE WHEN ''P_CFIVALIBRO_COD'' THEN CAR END) L,
  MAX(CASE NOMBRE WHEN ''P_FACTUTIPO_COD'' THEN CAR END) TIPO, MAX(CASE NOMBRE WHEN ''P_N_FACTURA'' THEN NUM END) NUM, MAX(CASE NOMBRE WHEN ''P_SPGRAFTIP'' THEN CAR END) TIPOS,
@@ -172,7 +172,7 @@ INSERT INTO PROCEDIMIENTOS VALUES ('CS_B2B_FAC_PKG.CONTAR_FACTUGRAF',
  AND D.FACTUTIPO_COD = :p_factutipo_cod AND D.N_FACTURA = :p_n_factura AND (:p_spgraftip IS NULL OR instr(:p_spgraftip, char(39) || D.SPGRAFTIP_COD || char(39)) > 0)
  AND (:p_spgraftip_cod IS NULL OR D.SPGRAFTIP_COD = :p_spgraftip_cod)');
 
--- H7: where a document goes (the folder of its kind and graphic type; file named after the invoice), then recording it
+-- Where a document goes (the folder of its kind and graphic type; file named after the invoice), then recording it
 -- (refused when that file is already attached). Deleting one (option B).
 INSERT INTO PROCEDIMIENTOS VALUES ('CS_B2B_PKG.CALCULAR_DESTINO_DOCUMENTO',
 'SELECT D.RUTA AS p_ruta_destino, F.FACTUTIPO_COD || ''_'' || F.N_FACTURA || ''_'' || replace(:p_path_fic, rtrim(:p_path_fic, replace(:p_path_fic, ''\'', '''')), '''') AS p_fichero_destino,
@@ -190,7 +190,7 @@ INSERT INTO PROCEDIMIENTOS VALUES ('FACTUGRAF_PKG.FACTUGRAF_ACTUALIZA',
  AND N_FACTURA = :p_n_factura AND COD_DESCR = :p_cod_descr AND :p_opcion = ''B'';
 SELECT CASE WHEN changes() > 0 THEN 0 ELSE 1 END');
 
--- I1, I2: the invoices of a razón social in a VAT book and a period, with their amounts (a row procedure: inputs by position).
+-- The invoices of a razón social in a VAT book and a period, with their amounts (a row procedure: inputs by position).
 INSERT INTO PROCEDIMIENTOS VALUES ('E_B2B_PKG.DETALLE_FACTURAS_347',
 'SELECT CFIVALIBRO_COD, FACTUTIPO_COD, N_FACTURA, GGCLIPR_COD, F_FACTURA, FPAGO_COD, I_MONEXT FROM FACTURAS
 WHERE EMP_EMPGRUPO_COD = :n1 AND EMP_COD = :n2 AND RSOCIAL_COD = :n3 AND (:n4 IS NULL OR CFIVALIBRO_COD = :n4)

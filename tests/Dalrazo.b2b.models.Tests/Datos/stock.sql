@@ -1,4 +1,4 @@
--- Stock and warehouses (StockTests, jobs E1-E11): tables, rows and procedure bodies.
+-- Stock and warehouses (StockTests): tables, rows and procedure bodies.
 -- Composed after lisparam.sql (LISPARAM: ID, NOMBRE, NUM, CAR, FEC).
 CREATE TABLE IF NOT EXISTS PROCEDIMIENTOS (NOMBRE TEXT PRIMARY KEY, SENTENCIA TEXT NOT NULL);
 
@@ -34,7 +34,7 @@ INSERT INTO GAALM VALUES ('PK', 'ST-CABLE', 'A2', 30.2, NULL, 40, 80, 50, 0, NUL
 INSERT INTO GAALM VALUES ('PK', 'ST-CAJA', 'A1', 7.456, NULL, NULL, NULL, NULL, 0, NULL, 0, NULL, 7.456, 0);
 INSERT INTO GAALM VALUES ('PK', 'ST-PINT', 'A2', 20.12345, NULL, 10, 40, 20, 0, NULL, 0, NULL, 20.12345, 0);
 INSERT INTO GAALM VALUES ('PK', 'ST-TORN', 'A1', 1500, NULL, 2000, 5000, 2500, 20, NULL, 0, NULL, 1480.5, 519.5);
--- Warehouse totals for the lot checks (E8, E9) and the row whose minimums are saved (E3).
+-- Warehouse totals for the lot checks and the row whose minimums are saved.
 INSERT INTO GAALM VALUES ('PK', 'LT-12', 'A1', 8, NULL, NULL, NULL, NULL, 0, NULL, 0, NULL, 8, 0);
 INSERT INTO GAALM VALUES ('PK', 'LT-5', 'A1', 8, NULL, NULL, NULL, NULL, 0, NULL, 0, NULL, 8, 0);
 INSERT INTO GAALM VALUES ('PK', 'LT-NEG', 'A1', -3, NULL, NULL, NULL, NULL, 0, NULL, 0, NULL, -3, 0);

@@ -1,4 +1,4 @@
--- Users and menus (UsuariosMenusTests, jobs B1-B7, B10-B17): tables, rows and procedure bodies.
+-- Users and menus (UsuariosMenusTests): tables, rows and procedure bodies.
 CREATE TABLE PROCEDIMIENTOS (NOMBRE TEXT PRIMARY KEY, SENTENCIA TEXT NOT NULL);
 
 -- The clients whose contacts are the portal users, their contacts and the users (F_BAJA set: access disabled).
