@@ -59,7 +59,7 @@ namespace Dalrazo.b2b.models
             dynamic respuesta = null;
             ApiResult res = new ApiResult();
 
-            e<string> objSid = new e<string>(sid);
+            CabeceraSid<string> objSid = new CabeceraSid<string>(sid);
 
 
             try

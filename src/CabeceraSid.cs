@@ -4,9 +4,9 @@ namespace Dalrazo.b2b.models
     /// Header of a Web API call (UtilidadesWebApi.Invoca sends each public property as an HTTP
     /// header under its own name): the report service reads the session id from "sid".
     /// </summary>
-    public class e<T>
+    public class CabeceraSid<T>
     {
-        public e(T valor)
+        public CabeceraSid(T valor)
         {
             sid = valor;
         }
