@@ -51,23 +51,24 @@ namespace Dalrazo.b2b.models
              * Le añado el certificado, si existe.
              * Marco como método de petición el leído.
              * Si el método es distinto de GET asigno el tipo de los datos.
-             *  En caso de ser GET, además del tipo de datos también leo que hayan datos, para poder asignarlos.
+             *  En caso de ser GET, además del tipo de datos también leo que hayan datos, para poder asignarlos;
+             *  los datos de un GET van en la URL.
              */
-            var request = (HttpWebRequest)WebRequest.Create(p_uri);
+            var request = (HttpWebRequest)WebRequest.Create(p_metodo.Equals("get", StringComparison.OrdinalIgnoreCase) && !string.IsNullOrEmpty(p_datos) ? string.Format("{0}?{1}", p_uri, p_datos) : p_uri);
             if (p_certificado != null)
                 request.ClientCertificates.Add(p_certificado);
             request.Method = p_metodo;
             if (!p_metodo.Equals("get", StringComparison.OrdinalIgnoreCase))
                 request.ContentType = TiposContenido[p_tipoDatos == TipoContenido.Ninguno ? TipoContenido.application__x_www_form_urlencoded : p_tipoDatos];
             else if (!string.IsNullOrEmpty(p_datos))
-                request.ContentType = TiposContenido[p_tipoDatos];
+                request.ContentType = TiposContenido[p_tipoDatos == TipoContenido.Ninguno ? TipoContenido.application__x_www_form_urlencoded : p_tipoDatos];
             // En cualquier caso paso los traidores de galletas.
             if (p_cabeceras != null)
                 foreach (var cabecera in p_cabeceras)
                     request.Headers.Add(cabecera.Key, cabecera.Value);
-            /* Si hay contenido ajusto el longitud del contenido y, después el mismo contenido:
+            /* Si hay contenido y no es GET ajusto el longitud del contenido y, después el mismo contenido:
              */
-            if (!string.IsNullOrEmpty(p_datos))
+            if (!string.IsNullOrEmpty(p_datos) && !p_metodo.Equals("get", StringComparison.OrdinalIgnoreCase))
             {
                 var longitud = Encoding.UTF8.GetByteCount(p_datos);
                 request.ContentLength = longitud;
@@ -139,25 +140,26 @@ namespace Dalrazo.b2b.models
              * Le añado el certificado, si existe.
              * Marco como método de petición el leído.
              * Si el método es distinto de GET asigno el tipo de los datos.
-             *  En caso de ser GET, además del tipo de datos también leo que hayan datos, para poder asignarlos.
+             *  En caso de ser GET, además del tipo de datos también leo que hayan datos, para poder asignarlos;
+             *  los datos de un GET van en la URL.
              */
-            var request = (HttpWebRequest)WebRequest.Create(p_uri);
+            var request = (HttpWebRequest)WebRequest.Create(p_metodo.Equals("get", StringComparison.OrdinalIgnoreCase) && !string.IsNullOrEmpty(p_datos) ? string.Format("{0}?{1}", p_uri, p_datos) : p_uri);
             if (p_certificado != null)
                 request.ClientCertificates.Add(p_certificado);
             request.Method = p_metodo;
             if (!p_metodo.Equals("get", StringComparison.OrdinalIgnoreCase))
                 request.ContentType = TiposContenido[p_tipoDatos == TipoContenido.Ninguno ? TipoContenido.application__x_www_form_urlencoded : p_tipoDatos];
             else if (!string.IsNullOrEmpty(p_datos))
-                request.ContentType = TiposContenido[p_tipoDatos];
+                request.ContentType = TiposContenido[p_tipoDatos == TipoContenido.Ninguno ? TipoContenido.application__x_www_form_urlencoded : p_tipoDatos];
             // En cualquier caso paso los traidores de galletas.
             if (p_cabeceras != null)
                 foreach (var cabecera in p_cabeceras)
                     request.Headers.Add(cabecera.Key, cabecera.Value);
             if (!string.IsNullOrEmpty(p_accept))
                 request.Accept = p_accept;
-            /* Si hay contenido ajusto el longitud del contenido y, después el mismo contenido:
+            /* Si hay contenido y no es GET ajusto el longitud del contenido y, después el mismo contenido:
              */
-            if (!string.IsNullOrEmpty(p_datos))
+            if (!string.IsNullOrEmpty(p_datos) && !p_metodo.Equals("get", StringComparison.OrdinalIgnoreCase))
             {
                 var longitud = Encoding.UTF8.GetByteCount(p_datos);
                 request.ContentLength = longitud;

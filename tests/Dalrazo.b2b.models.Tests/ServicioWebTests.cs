@@ -93,7 +93,7 @@ namespace Dalrazo.b2b.models.Tests {
 
 		[Fact]
 		public void Invoca_AcceptCabecerasEnObjetoYCuerpoDeFormulario_LleganAlServidor() {
-			// A listener of the test's own answers what it received: the Accept, the header "sid" and the body.
+			// A listener of the test's own answers what it received: the Accept, the header "sid", the body and the query.
 			var v_libre = new TcpListener(IPAddress.Loopback, 0);
 			v_libre.Start();
 			string v_direccion = "http://127.0.0.1:" + ((IPEndPoint)v_libre.LocalEndpoint).Port + "/";
@@ -102,11 +102,13 @@ namespace Dalrazo.b2b.models.Tests {
 				v_escuchador.Prefixes.Add(v_direccion);
 				v_escuchador.Start();
 				Task.Run(() => {
-					HttpListenerContext v_contexto = v_escuchador.GetContext();
-					byte[] v_eco = Encoding.UTF8.GetBytes(v_contexto.Request.Headers["Accept"] + "|" + v_contexto.Request.Headers["sid"] + "|"
-						+ new StreamReader(v_contexto.Request.InputStream).ReadToEnd());
-					v_contexto.Response.OutputStream.Write(v_eco, 0, v_eco.Length);
-					v_contexto.Response.Close();
+					for (int v_peticion = 0; v_peticion < 3; v_peticion++) {
+						HttpListenerContext v_contexto = v_escuchador.GetContext();
+						byte[] v_eco = Encoding.UTF8.GetBytes(v_contexto.Request.Headers["Accept"] + "|" + v_contexto.Request.Headers["sid"] + "|"
+							+ new StreamReader(v_contexto.Request.InputStream).ReadToEnd() + "|" + v_contexto.Request.Url.Query);
+						v_contexto.Response.OutputStream.Write(v_eco, 0, v_eco.Length);
+						v_contexto.Response.Close();
+					}
 				});
 
 				// Mono: the form body's HttpUtility would otherwise read its encoder from the web configuration, which, outside
@@ -114,7 +116,14 @@ namespace Dalrazo.b2b.models.Tests {
 				System.Web.Util.HttpEncoder.Current = System.Web.Util.HttpEncoder.Default;
 				string v_recibido = UtilidadesWebApi.Invoca<string>("POST", v_direccion, "application/json", new { sid = "S-1" },
 					new { REPORT = "albaran 7", OPC = "PDF" }, TipoContenido.application__x_www_form_urlencoded, TipoContenido.Ninguno, null, p_texto => p_texto);
-				Assert.Equal("application/json|S-1|REPORT=albaran+7&OPC=PDF", v_recibido);
+				Assert.Equal("application/json|S-1|REPORT=albaran+7&OPC=PDF|", v_recibido);
+
+				// A GET's data given as text goes in the query, as the object's do, with or without an Accept.
+				var v_cabeceras = new Dictionary<string, string> { { "sid", "S-2" } };
+				Assert.Equal("|S-2||?REPORT=albaran+7", UtilidadesWebApi.Invoca<string>("GET", v_direccion, v_cabeceras, "REPORT=albaran+7",
+					TipoContenido.Ninguno, TipoContenido.Ninguno, null, p_texto => p_texto));
+				Assert.Equal("application/json|S-2||?OPC=PDF", UtilidadesWebApi.Invoca<string>("GET", v_direccion, "application/json", v_cabeceras, "OPC=PDF",
+					TipoContenido.Ninguno, TipoContenido.Ninguno, null, p_texto => p_texto));
 			}
 		}
 
