@@ -1057,9 +1057,8 @@ namespace Dalrazo.b2b.models
         {
             DateTime? fecha = Convert.ToDateTime(modelo.Fecha + " " + modelo.Hora);
             DateTime? fechaProxima = null;
-            // Unlike CrearEventoAgenda, this checks for null only, so an empty date string reaches
-            // Convert.ToDateTime.
-            if (modelo.FechaProximaVisita != null)
+            // As in CrearEventoAgenda, the next visit is only parsed when its date is present.
+            if (!string.IsNullOrEmpty(modelo.FechaProximaVisita))
                 fechaProxima = Convert.ToDateTime(modelo.FechaProximaVisita + " " + modelo.HoraProximaVisita);
             string msgInfo = string.Empty;
             string msgError = string.Empty;
@@ -1300,16 +1299,15 @@ namespace Dalrazo.b2b.models
                             new EventoAgenda()
                             {
                                 // Fecha uses yyyy-MM-dd and Hora uses HH:mm:ss. Duracion uses the
-                                // current culture, so on a server that uses a decimal comma it
-                                // becomes "1,5", and en-GB parsing would not read that back as
-                                // 1.5.
+                                // en-GB culture that create and edit parse it with, for example
+                                // "1.5".
                                 N_Informe = x.N_INFORME,
                                 N_Seq = x.N_SEQ,
                                 Tipo = x.USRTMENSA_COD,
                                 NombreTipo = x.USRTMENSA_DESCRIP,
                                 Fecha = x.F_PREVCOM.HasValue ? x.F_PREVCOM.Value.ToString("yyyy-MM-dd") : null,
                                 Hora = x.F_PREVCOM.HasValue ? x.F_PREVCOM.Value.ToString("HH:mm:ss") : null,
-                                Duracion = x.T_PREV.HasValue ? x.T_PREV.Value.ToString() : null,
+                                Duracion = x.T_PREV.HasValue ? x.T_PREV.Value.ToString(CultureInfo.CreateSpecificCulture("en-GB")) : null,
                                 Asunto = x.DESCRIPTOR,
                                 Descripcion = x.DESCRIP,
                                 Cliente = x.GGCLIPR_COD,

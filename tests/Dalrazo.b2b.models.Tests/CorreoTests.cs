@@ -122,7 +122,7 @@ namespace Dalrazo.b2b.models.Tests {
 			Assert.Equal("Visita comercial", v_visita.NombreTipo);
 			Assert.Equal("2026-12-14", v_visita.Fecha);
 			Assert.Equal("09:30:00", v_visita.Hora);
-			Assert.Equal(1.5m.ToString(), v_visita.Duracion);
+			Assert.Equal("1.5", v_visita.Duracion);
 			Assert.Equal("Presentar catálogo", v_visita.Asunto);
 			Assert.Equal("FERRETERIA RUIZ SL", v_visita.NombreCliente);
 			Assert.Equal("#FFE0B2", v_visita.ColorFondo);
@@ -130,7 +130,16 @@ namespace Dalrazo.b2b.models.Tests {
 			Assert.Equal("S", v_visita.Realizado);
 			Assert.Equal("PEDIDO", v_visita.Resultado);
 			Assert.Equal("BRICO NORTE SA", v_eventos[1].NombreCliente);
-			Assert.Equal(0.25m.ToString(), v_eventos[1].Duracion);
+			Assert.Equal("0.25", v_eventos[1].Duracion);
+
+			// On a server with a decimal comma the duration still reads back as create and edit parse it.
+			CultureInfo v_cultura = Thread.CurrentThread.CurrentCulture;
+			Thread.CurrentThread.CurrentCulture = CultureInfo.CreateSpecificCulture("es-ES");
+			try {
+				Assert.Equal("1.5", Repositorio().DameListadoEventos("PK", "01", "V", "AGE_LUIS", new DateTime(2026, 12, 14), new DateTime(2026, 12, 14))[0].Duracion);
+			} finally {
+				Thread.CurrentThread.CurrentCulture = v_cultura;
+			}
 		}
 
 		[Fact]
@@ -182,7 +191,7 @@ namespace Dalrazo.b2b.models.Tests {
 
 			EventoAgenda v_guardado = Eventos(new DateTime(2026, 12, 23)).Single(e => e.N_Informe == 9320);
 			Assert.Equal("16:00:00", v_guardado.Hora);
-			Assert.Equal(2m.ToString(), v_guardado.Duracion);
+			Assert.Equal("2", v_guardado.Duracion);
 			Assert.Equal(7102, v_guardado.Cliente);
 			Assert.Null(v_guardado.Realizado);
 			Assert.Equal("PEDIDO", v_guardado.Resultado);
@@ -214,9 +223,11 @@ namespace Dalrazo.b2b.models.Tests {
 
 		[Fact]
 		public void EditarEvento_SinCambioDeHorarioNoEnviaYErrorTrasElCorreo() {
-			// Only the subject changes: stored, no mail.
+			// Only the subject changes, and the form's next visit is empty: stored, no mail.
 			EventoAgenda v_asunto = Evento("VIS", 9321, "2026-12-21", "12:00:00", "1");
 			v_asunto.Asunto = "Llevar muestras";
+			v_asunto.FechaProximaVisita = "";
+			v_asunto.HoraProximaVisita = "";
 			Assert.Empty(Buzon.Recibidos(() => Repositorio().EditarEvento(v_asunto)));
 			Assert.Equal("Llevar muestras", Eventos(new DateTime(2026, 12, 21)).Single(e => e.N_Informe == 9321).Asunto);
 
