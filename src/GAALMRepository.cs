@@ -386,6 +386,7 @@ namespace Dalrazo.b2b.models
             catch (Exception eEX)
             {
                 CTI.Utilities.Log.Log.Error(eEX, "[GAALMRepository.ActualizarDatosReaprovision] p_gaalmnom_cod = {p_gaalmnom_cod} p_gaart_cod = {p_gaart_cod} p_stock_minimo = {p_stock_minimo} p_stock_reaprovisiona = {p_stock_reaprovisiona}", p_gaalmnom_cod, p_gaart_cod, p_stock_minimo, p_stock_reaprovisiona);
+                throw;
             }
         }
 

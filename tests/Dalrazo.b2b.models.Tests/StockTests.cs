@@ -178,8 +178,8 @@ namespace Dalrazo.b2b.models.Tests {
 			Assert.Equal(7m, v_gaalm.C_STOCKREAPR);
 			Assert.Equal(9m, v_gaalm.C_STOCKMAX);
 
-			// A failure is only logged.
-			Assert.Null(Record.Exception(() => SinProcedimientos().ActualizarDatosReaprovision("A2", "RP-01", 1m, 1m)));
+			// A failure is logged and reaches the caller.
+			Assert.ThrowsAny<Exception>(() => SinProcedimientos().ActualizarDatosReaprovision("A2", "RP-01", 1m, 1m));
 		}
 	}
 
