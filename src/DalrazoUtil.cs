@@ -22,9 +22,9 @@ namespace Dalrazo.b2b.models
             var memberscol = from source in target.GetMembers().ToList()
                              where source.MemberType == MemberTypes.Property
                              select source;
-            // Only the target properties that the source also has are copied.
+            // Only the target properties that the source also has, and that can be set, are copied.
             var commonmembers = memberscol.Where(memberInfo => z.Select(c => c.Name)
-               .ToList().Contains(memberInfo.Name)).ToList();
+               .ToList().Contains(memberInfo.Name) && ((PropertyInfo)memberInfo).CanWrite).ToList();
 
             foreach (var memberInfo in commonmembers)
             {

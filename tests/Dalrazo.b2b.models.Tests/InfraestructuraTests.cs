@@ -106,6 +106,11 @@ namespace Dalrazo.b2b.models.Tests {
 			Assert.Equal("ACC_CONTACTO", v_usuario.Login);
 			Assert.Equal("", v_usuario.Nombre);
 			Assert.False(v_usuario.EsAdministrador);
+
+			// A target property with no setter is left as the target computes it.
+			GAALM v_gaalm = DalrazoUtil.Cast<GAALM>(new GAALM { GAART_COD = "ST-CABLE", C_AREAPR1 = 2 });
+			Assert.Equal("ST-CABLE", v_gaalm.GAART_COD);
+			Assert.True(v_gaalm.EN_ROTURA);
 		}
 
 		// Each @name becomes "?" and a copy of its parameter, in text order (repeats included); an unknown name stays as it was.
