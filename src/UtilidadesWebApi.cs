@@ -54,13 +54,12 @@ namespace Dalrazo.b2b.models
              *  En caso de ser GET, además del tipo de datos también leo que hayan datos, para poder asignarlos;
              *  los datos de un GET van en la URL.
              */
-            var request = (HttpWebRequest)WebRequest.Create(p_metodo.Equals("get", StringComparison.OrdinalIgnoreCase) && !string.IsNullOrEmpty(p_datos) ? string.Format("{0}?{1}", p_uri, p_datos) : p_uri);
+            var esGet = p_metodo.Equals("get", StringComparison.OrdinalIgnoreCase);
+            var request = (HttpWebRequest)WebRequest.Create(esGet && !string.IsNullOrEmpty(p_datos) ? string.Format("{0}?{1}", p_uri, p_datos) : p_uri);
             if (p_certificado != null)
                 request.ClientCertificates.Add(p_certificado);
             request.Method = p_metodo;
-            if (!p_metodo.Equals("get", StringComparison.OrdinalIgnoreCase))
-                request.ContentType = TiposContenido[p_tipoDatos == TipoContenido.Ninguno ? TipoContenido.application__x_www_form_urlencoded : p_tipoDatos];
-            else if (!string.IsNullOrEmpty(p_datos))
+            if (!esGet || !string.IsNullOrEmpty(p_datos))
                 request.ContentType = TiposContenido[p_tipoDatos == TipoContenido.Ninguno ? TipoContenido.application__x_www_form_urlencoded : p_tipoDatos];
             // En cualquier caso paso los traidores de galletas.
             if (p_cabeceras != null)
@@ -68,7 +67,7 @@ namespace Dalrazo.b2b.models
                     request.Headers.Add(cabecera.Key, cabecera.Value);
             /* Si hay contenido y no es GET ajusto el longitud del contenido y, después el mismo contenido:
              */
-            if (!string.IsNullOrEmpty(p_datos) && !p_metodo.Equals("get", StringComparison.OrdinalIgnoreCase))
+            if (!string.IsNullOrEmpty(p_datos) && !esGet)
             {
                 var longitud = Encoding.UTF8.GetByteCount(p_datos);
                 request.ContentLength = longitud;
@@ -143,13 +142,12 @@ namespace Dalrazo.b2b.models
              *  En caso de ser GET, además del tipo de datos también leo que hayan datos, para poder asignarlos;
              *  los datos de un GET van en la URL.
              */
-            var request = (HttpWebRequest)WebRequest.Create(p_metodo.Equals("get", StringComparison.OrdinalIgnoreCase) && !string.IsNullOrEmpty(p_datos) ? string.Format("{0}?{1}", p_uri, p_datos) : p_uri);
+            var esGet = p_metodo.Equals("get", StringComparison.OrdinalIgnoreCase);
+            var request = (HttpWebRequest)WebRequest.Create(esGet && !string.IsNullOrEmpty(p_datos) ? string.Format("{0}?{1}", p_uri, p_datos) : p_uri);
             if (p_certificado != null)
                 request.ClientCertificates.Add(p_certificado);
             request.Method = p_metodo;
-            if (!p_metodo.Equals("get", StringComparison.OrdinalIgnoreCase))
-                request.ContentType = TiposContenido[p_tipoDatos == TipoContenido.Ninguno ? TipoContenido.application__x_www_form_urlencoded : p_tipoDatos];
-            else if (!string.IsNullOrEmpty(p_datos))
+            if (!esGet || !string.IsNullOrEmpty(p_datos))
                 request.ContentType = TiposContenido[p_tipoDatos == TipoContenido.Ninguno ? TipoContenido.application__x_www_form_urlencoded : p_tipoDatos];
             // En cualquier caso paso los traidores de galletas.
             if (p_cabeceras != null)
@@ -159,7 +157,7 @@ namespace Dalrazo.b2b.models
                 request.Accept = p_accept;
             /* Si hay contenido y no es GET ajusto el longitud del contenido y, después el mismo contenido:
              */
-            if (!string.IsNullOrEmpty(p_datos) && !p_metodo.Equals("get", StringComparison.OrdinalIgnoreCase))
+            if (!string.IsNullOrEmpty(p_datos) && !esGet)
             {
                 var longitud = Encoding.UTF8.GetByteCount(p_datos);
                 request.ContentLength = longitud;

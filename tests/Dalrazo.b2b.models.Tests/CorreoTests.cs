@@ -136,7 +136,7 @@ namespace Dalrazo.b2b.models.Tests {
 			CultureInfo v_cultura = Thread.CurrentThread.CurrentCulture;
 			Thread.CurrentThread.CurrentCulture = CultureInfo.CreateSpecificCulture("es-ES");
 			try {
-				Assert.Equal("1.5", Repositorio().DameListadoEventos("PK", "01", "V", "AGE_LUIS", new DateTime(2026, 12, 14), new DateTime(2026, 12, 14))[0].Duracion);
+				Assert.Equal("1.5", Eventos(new DateTime(2026, 12, 14))[0].Duracion);
 			} finally {
 				Thread.CurrentThread.CurrentCulture = v_cultura;
 			}
